@@ -92,11 +92,11 @@ namespace easyinvert
             try
             {
                 autoModeCtxMenu.Image = autoModeMenu.Image;
-                selectFilterCtxMenu.Image = selectCalvoDexMenu.Image;
+                selectFilterCtxMenu.Image = selectWinToolsMenu.Image;
                 pauseAutoModeCtxMenu.Enabled = ClassKey.activated;
                 showCtxMenu.Visible = !Visible;
                 autoModeCtxMenu.Enabled = !blockAutoMode;
-                pauseAutoModeCtxMenu.Visible = !blockAutoMode && savedSettings.autoMode != (int)AutoModeEnum.off;
+                pauseAutoModeCtxMenu.Visible = !blockAutoMode && savedSettings.autoMode != (int)AutoModeEnum.Disable;
                 resumeAutoModeCtxMenu.Visible = blockAutoMode;
                 bool isMagnifierBool = isMagnifier();
                 startMagnifierCtxMenu.Visible = !isMagnifierBool;
@@ -357,8 +357,8 @@ namespace easyinvert
                     savedSettings.autoMode = (int)((AutoModeEnum)e.ClickedItem.Tag);
                     savedSettings.Save();
 
-                    if ((AutoModeEnum)e.ClickedItem.Tag == AutoModeEnum.off)
-                        calvoDexFilterOff();
+                    if ((AutoModeEnum)e.ClickedItem.Tag == AutoModeEnum.Disable)
+                        winToolsFilterOff();
 
                     setCurrentIconText();
                 }
@@ -379,7 +379,7 @@ namespace easyinvert
                 autoModeMenu.Visible = !blockAutoMode;
                 resumeAutoModeMenu.Visible = blockAutoMode;
 
-                if (blockAutoMode || savedSettings.autoMode == (int)AutoModeEnum.off)
+                if (blockAutoMode || savedSettings.autoMode == (int)AutoModeEnum.Disable)
                 {
                     Icon = disabledlIcon;
                     notifyIcon1.Icon = disabledlIcon;
@@ -513,7 +513,7 @@ namespace easyinvert
         {
             try
             {
-                if (savedSettings.closeBackFormInt == (int)CloseBackFormEnum.doubleclick)
+                if (savedSettings.closeBackFormInt == (int)closeBackFormEnum.DoubleClick)
                     closeBackFormIfExist();
             }
             catch (Exception ex)
@@ -526,7 +526,7 @@ namespace easyinvert
         {
             try
             {
-                if (savedSettings.closeBackFormInt == (int)CloseBackFormEnum.click)
+                if (savedSettings.closeBackFormInt == (int)closeBackFormEnum.Click)
                     closeBackFormIfExist();
             }
             catch (Exception ex)
@@ -583,9 +583,9 @@ namespace easyinvert
 
                 int filterIndex = nonFilteredIndex;
 
-                if (calvoDexFilterStatus)
+                if (winToolsFilterStatus)
                 {
-                    filterIndex = savedSettings.calvoDexFilterType;
+                    filterIndex = savedSettings.winToolsFilterType;
 
                     if (currentFilterType >= 0)
                         filterIndex = currentFilterType;
@@ -1052,13 +1052,13 @@ namespace easyinvert
             if (ClassKey.activated)
             {
                 autoModeMenu.Image = null;
-                selectCalvoDexMenu.Image = null;
+                selectWinToolsMenu.Image = null;
                 editorMenu.Image = null;
             }
             else
             {
                 autoModeMenu.Image = ClassMyImages.getCross(Color.Red);
-                selectCalvoDexMenu.Image = autoModeMenu.Image;
+                selectWinToolsMenu.Image = autoModeMenu.Image;
                 editorMenu.Image = autoModeMenu.Image;
             }
 

@@ -893,8 +893,8 @@ namespace easyinvert
                 doubleClickToCloseCtxMenu.Text = LangClass.getTextFromDict("DoubleClickClose");
 
                 noneCtxMenu.Checked = savedSettings.closeBackFormInt == (int)closeBackFormEnum.None;
-                clickToCloseCtxMenu.Checked = savedSettings.closeBackFormInt == (int)closeBackFormEnum.ClickToClose;
-                doubleClickToCloseCtxMenu.Checked = savedSettings.closeBackFormInt == (int)closeBackFormEnum.DoubleClickToClose;
+                clickToCloseCtxMenu.Checked = savedSettings.closeBackFormInt == (int)closeBackFormEnum.Click;
+                doubleClickToCloseCtxMenu.Checked = savedSettings.closeBackFormInt == (int)closeBackFormEnum.DoubleClick;
             }
             catch
             { }

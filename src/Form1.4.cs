@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
+using System.Text;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
 using easyinvert.Properties;
@@ -30,6 +31,77 @@ namespace easyinvert
         public static int nonFilteredIndex = 13;
         public static List<Image> normalBackImages = new List<Image>();
         public static List<Image> invertBackImages = new List<Image> ();
+
+        // Column order of the grid (RowType) and field order of a stored rule (DataEnum).
+        const int indexRowCheckBox = (int)RowType.CheckBox;
+        const int indexRowEnable = (int)RowType.Enable;
+        const int indexRowName = (int)RowType.Name;
+        const int indexRowFilterType = (int)RowType.FilterType;
+        const int indexRowFullScreenOnly = (int)RowType.FullScreenOnly;
+        const int indexRowHeaderNameType = (int)RowType.HeaderNameType;
+        const int indexRowExclude = (int)RowType.Exclude;
+        const int indexRowRemark = (int)RowType.Remark;
+        const int indexDataEnable = (int)DataEnum.Enable;
+        const int indexDataFullScreenOnly = (int)DataEnum.FullScreenOnly;
+        const int indexDataHeaderNameType = (int)DataEnum.HeaderNameType;
+        const int indexDataExclude = (int)DataEnum.Exclude;
+        const int indexDataFilterType = (int)DataEnum.FilterType;
+
+        ListTypeEnum listType = ListTypeEnum.Software;
+        bool initOk = false;
+        bool blockAutoMode = false;
+        bool blockCellValueChanged = false;
+        bool exitCtxMenuClicked = false;
+        bool autostart = false;
+        /// <summary>
+        /// The rule that getCurrentSavedData looked at last; winToolsFilterOn takes its filter.
+        /// </summary>
+        string[] savedData = null;
+        IntPtr currentForeIntPtr = IntPtr.Zero;
+        object checkBoxImage = null;
+        ToolStripMenuItem defaultCtxMenuItem = new ToolStripMenuItem();
+        ToolStripMenuItem bottomFilterMenu = new ToolStripMenuItem();
+        Button btnCloseBackForm = new Button();
+        Icon disabledlIcon;
+        List<string> filterShortInfo = new List<string>();
+        List<Image> filterCtxMenuImages = new List<Image>();
+
+        const string plus = " + ";
+        const int multiplier = 200;
+        const int nMaxCount = 256;
+        /// <summary>
+        /// Milliseconds for each DelayEnum value; Disabled (0) reacts at once.
+        /// </summary>
+        int[] delayArray = new int[] { 0, 10, 20, 50, 100, 200 };
+        const uint EVENT_SYSTEM_FOREGROUND = 0x0003;
+        const uint EVENT_OBJECT_NAMECHANGE = 0x800C;
+        uint[] hookWinEvents = new uint[] { EVENT_SYSTEM_FOREGROUND, EVENT_OBJECT_NAMECHANGE };
+        WinEventDelegate dele = null;
+        IntPtr m_hhook = IntPtr.Zero;
+        const int WM_HOTKEY = 0x0312;
+        const int hotkeyId = 1;
+
+        /// <summary>
+        /// On/off state of the screen filter and the rule's own filter type (-1: the default).
+        /// </summary>
+        static bool winToolsFilterStatus = false;
+        static int currentFilterType = -1;
+
+        const string backFormName = "backFormName";
+        const string magnifyText = "magnify";
+        static string restartArg = "restart";
+        const string keyNamePersonalize = @"Software\Microsoft\Windows\CurrentVersion\Themes\Personalize";
+        const string valueNameApp = "AppsUseLightTheme";
+        const string valueNameSystem = "SystemUsesLightTheme";
+        const string keyNameColorFiltering = @"Software\Microsoft\ColorFiltering";
+        const string HotkeyEnabledKey = "HotkeyEnabled";
+
+        // Element names of the export file (.wei).
+        public const string settingsText = "Settings";
+        public const string softwareText = "Software";
+        public const string windowText = "Window";
+        public const string customText = "Custom";
+        public const string backgroundText = "Background";
       
 
         #region Enum
@@ -172,6 +244,39 @@ namespace easyinvert
             RegisterHotKey,
             UnregisterHotKey
         }
+        #endregion
+
+        #region Windows
+
+        [DllImport("user32.dll")]
+        static extern IntPtr GetForegroundWindow();
+        [DllImport("user32.dll")]
+        static extern bool SetForegroundWindow(IntPtr hWnd);
+        [DllImport("user32.dll")]
+        static extern int GetWindowText(IntPtr hWnd, StringBuilder text, int count);
+        [DllImport("user32.dll")]
+        static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint processId);
+        [DllImport("user32.dll")]
+        static extern bool GetWindowRect(IntPtr hWnd, ref Rect rect);
+        [DllImport("user32.dll")]
+        static extern IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr hmodWinEventProc, WinEventDelegate lpfnWinEventProc, uint idProcess, uint idThread, uint dwFlags);
+        [DllImport("user32.dll")]
+        static extern bool UnhookWinEvent(IntPtr hWinEventHook);
+        [DllImport("user32.dll")]
+        static extern bool RegisterHotKey(IntPtr hWnd, int id, int fsModifiers, int vk);
+        [DllImport("user32.dll")]
+        static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+        [DllImport("kernel32.dll")]
+        static extern IntPtr OpenProcess(ProcessAccessFlags dwDesiredAccess, bool bInheritHandle, int dwProcessId);
+        [DllImport("kernel32.dll")]
+        static extern bool QueryFullProcessImageName(IntPtr hprocess, int dwFlags, StringBuilder lpExeName, out int size);
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool CloseHandle(IntPtr hHandle);
+        [DllImport("Magnification.dll")]
+        static extern bool MagInitialize();
+        [DllImport("Magnification.dll")]
+        static extern bool MagSetFullscreenColorEffect(ref MAGCOLOREFFECT pEffect);
+
         #endregion
 
         #endregion AutoMode

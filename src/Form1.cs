@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,11 +11,171 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using Microsoft.Win32;
 
 namespace easyinvert
 {
     public partial class Form1 : Form
     {
+        public Form1(bool autostart = false)
+        {
+            InitializeComponent();
+            this.autostart = autostart;
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Text = Application.ProductName;
+                initMenus();
+                initFilters();
+                initDataGridView1();
+                processMissingImage = ClassMyImages.getCross(Color.Gray);
+                disabledlIcon = Icon.FromHandle(((Bitmap)ClassMyImages.getCircle(Color.Gray)).GetHicon());
+                LangClass.languageChangedInit();
+                LangClass.currentLanguageOut(this);
+                setTheme();
+                fontSettings();
+                initBackImages();
+                setActivatedProperties();
+                showActivateInfo();
+                setCurrentIconText();
+                dataGridViewBuild();
+            }
+            catch (Exception exception)
+            {
+                FormMessage.ExceptionTextOut(exception);
+            }
+
+            try
+            {
+                MagInitialize();
+                // Windows' own colour filter hotkey stays off while this program runs;
+                // Form1_FormClosing turns it on again.
+                setColorFiltering(HotkeyEnabledKey, 0);
+                hotkeyInit(hotheyInitEnum.RegisterHotKey);
+                startAutoProfile();
+            }
+            catch (Exception exception)
+            {
+                FormMessage.ExceptionTextOut(exception);
+            }
+        }
+
+        /// <summary>
+        /// The designer starts the window transparent and out of the taskbar, so an autostart
+        /// shows only the tray icon.
+        /// </summary>
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+            if (autostart)
+                Hide();
+
+            Opacity = 1;
+            ShowInTaskbar = true;
+            initOk = true;
+        }
+
+        /// <summary>
+        /// The Tags that the menu handlers cast, and the menus and buttons that the designer does
+        /// not wire.
+        /// </summary>
+        private void initMenus()
+        {
+            allMenu.Tag = SelectEnum.All;
+            noneMenu.Tag = SelectEnum.None;
+            invertMenu.Tag = SelectEnum.Invert;
+            enabledMenu.Tag = SelectEnum.Enabled;
+            fullScreenOnlyMenu.Tag = SelectEnum.FullScreenOnly;
+
+            enableMenu.Tag = SelectedEnum.Enable;
+            disableMenu.Tag = SelectedEnum.Disable;
+            deleteMenu.Tag = SelectedEnum.Delete;
+            allSizesMenu.Tag = SelectedEnum.AllSizes;
+            fullScreenOnlySelectedMenu.Tag = SelectedEnum.FullScreenOnly;
+            defaultFilterSelectedMenu.Tag = SelectedEnum.DefaultFilter;
+            equalsMenu.Tag = SelectedEnum.Equals;
+            containsMenu.Tag = SelectedEnum.Contains;
+            startsWithMenu.Tag = SelectedEnum.StartsWith;
+            endsWithMenu.Tag = SelectedEnum.EndsWith;
+
+            disableAutoMenu.Tag = AutoModeEnum.Disable;
+            softwareAutoMenu.Tag = AutoModeEnum.Software;
+            windowAutoMenu.Tag = AutoModeEnum.Window;
+            softwareWindowAutoMenu.Tag = AutoModeEnum.SoftwareWindow;
+            windowSoftwareAutoMenu.Tag = AutoModeEnum.WindowSoftware;
+
+            ToolStripMenuItem[] filterMenus = { greyscaleWinToolsMenu, invertedWinToolsMenu, greyscaleInvertedWinToolsMenu, sepiaWinToolsMenu, sepiaInvertedWinToolsMenu,
+                winTools1WinToolsMenu, winTools2WinToolsMenu, winTools3WinToolsMenu, winTools4WinToolsMenu, custom1WinToolsMenu, custom2WinToolsMenu, custom3WinToolsMenu, custom4WinToolsMenu };
+            for (int i = 0; i < filterMenus.Length; i++)
+                filterMenus[i].Tag = (WinToolsFilterTypeEnum)i;
+
+            ToolStripMenuItem[] customSlotMenus = { loadCustom1Menu, loadCustom2Menu, loadCustom3Menu, loadCustom4Menu, copyCustom1Menu, copyCustom2Menu, copyCustom3Menu, copyCustom4Menu };
+            for (int i = 0; i < customSlotMenus.Length; i++)
+                customSlotMenus[i].Tag = i % 4;
+
+            // The language numbers of savedSettings.currentLanguage; translateMenu keeps a null Tag.
+            ToolStripMenuItem[] languageMenus = { englishMenu, hungarianMenu, italianMenu, frenchMenu, koreanMenu, simplifiedChineseMenu, polishMenu,
+                slovenianMenu, dutchMenu, russianMenu, turkishMenu, romanianMenu, brazilianPortugueseMenu, customMenu };
+            for (int i = 0; i < languageMenus.Length; i++)
+                languageMenus[i].Tag = i;
+
+            noneCtxMenu.Tag = closeBackFormEnum.None;
+            clickToCloseCtxMenu.Tag = closeBackFormEnum.Click;
+            doubleClickToCloseCtxMenu.Tag = closeBackFormEnum.DoubleClick;
+
+            // A drop-down opens only when it has items, so the copies are filled once here.
+            copyMenu(autoModeMenu, autoModeCtxMenu);
+            autoModeCtxMenu.DropDownOpening += autoModeMenu_DropDownOpening;
+            autoModeCtxMenu.DropDownItemClicked += autoModeMenu_DropDownItemClicked;
+            copyMenu(selectWinToolsMenu, selectFilterCtxMenu);
+            selectFilterCtxMenu.DropDownOpening += selectWinToolsMenu_DropDownOpening;
+            selectFilterCtxMenu.DropDownItemClicked += selectWinToolsMenu_DropDownItemClicked;
+            copyMenu(selectWinToolsMenu, bottomFilterMenu);
+            bottomFilterMenu.DropDownOpening += selectWinToolsMenu_DropDownOpening;
+            bottomFilterMenu.DropDownItemClicked += selectWinToolsMenu_DropDownItemClicked;
+            statusStrip1.Items.Insert(statusStrip1.Items.IndexOf(lbActivate) + 1, bottomFilterMenu);
+
+            statusStrip1.ItemClicked += statusStrip1_ItemClicked;
+            btnCloseBackForm.Click += BtnCloseBackForm_Click;
+        }
+
+        /// <summary>
+        /// The status-strip buttons run the menu handlers of the same jobs.
+        /// </summary>
+        private void statusStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            try
+            {
+                ToolStripItem viewItem = null;
+
+                if (e.ClickedItem == toolStripAdd)
+                    addMenu_DropDownItemClicked(addMenu, new ToolStripItemClickedEventArgs(newLineMenu));
+                else if (e.ClickedItem == toolStripHotkeyInfo)
+                    showHotkeyInfo();
+                else if (e.ClickedItem == toolStripShowBackground)
+                    onBackground();
+                else if (e.ClickedItem == toolStripLoadSample)
+                    viewItem = importSampleDataMenu;
+                else if (e.ClickedItem == toolStripSettings)
+                    viewItem = settingsMenu;
+                else if (e.ClickedItem == toolStripClassicFont)
+                    viewItem = classicFontMenu;
+                else if (e.ClickedItem == toolStripDarkLight)
+                    viewItem = darkThemeMenu;
+                else if (e.ClickedItem == toolStripHide)
+                    viewItem = hideMenu;
+
+                if (viewItem != null)
+                    viewMenu_DropDownItemClicked(othersMenu, new ToolStripItemClickedEventArgs(viewItem));
+            }
+            catch (Exception exception)
+            {
+                FormMessage.ExceptionTextOut(exception);
+            }
+        }
+
         /// <summary>
         /// Builds one grid row from a stored CSV rule
         /// "name,enable,fullScreenOnly,headerNameType,exclude,filterType". Cell order must match
@@ -1084,7 +1245,381 @@ namespace easyinvert
             }
         }
 
+        /// <summary>
+        /// Rebuilds the grid from the current list, then its images, detail column and counter.
+        /// </summary>
+        private void dataGridViewBuild()
+        {
+            try
+            {
+                blockCellValueChanged = true;
+                dataGridView1.Rows.Clear();
+                foreach (string item in getCurrentList())
+                {
+                    try
+                    {
+                        dataGridView1.Rows.Add(buildRow(item));
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+            finally
+            {
+                blockCellValueChanged = false;
+            }
 
+            updateAllImages();
+            if (listType == ListTypeEnum.Window)
+            {
+                updateRemark();
+            }
+            else
+            {
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                    updateRowProcessData(row);
+            }
+            markCurrentMenuType();
+        }
+
+        /// <summary>
+        /// Draws every image cell from its Tag. In the software list the header-type column holds
+        /// the process icon instead, which updateRowProcessData draws.
+        /// </summary>
+        private void updateAllImages()
+        {
+            Color color = ForeColor;
+            Image blank = new Bitmap(1, 1);
+            Image[] headerImages = { getEqualImage(color), getContainsImage(color, Color.Red), getStartWithImage(color, Color.Red), getEndWithImage(color, Color.Red) };
+
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                try
+                {
+                    row.Cells[indexRowCheckBox].Value = ClassMyImages.getCheckbox(color, (bool)row.Cells[indexRowCheckBox].Tag);
+                    row.Cells[indexRowEnable].Value = (bool)row.Cells[indexRowEnable].Tag ? ClassMyImages.getCircle(Color.Green) : ClassMyImages.getCircle(Color.Gray);
+                    row.Cells[indexRowFullScreenOnly].Value = (bool)row.Cells[indexRowFullScreenOnly].Tag ? ClassMyImages.getFullSquare(color) : blank;
+                    int filterType = (int)row.Cells[indexRowFilterType].Tag;
+                    row.Cells[indexRowFilterType].Value = filterType >= 0 ? filterShortInfo[filterType] : "";
+                    if (listType == ListTypeEnum.Window)
+                    {
+                        row.Cells[indexRowHeaderNameType].Value = headerImages[Convert.ToInt32(row.Cells[indexRowHeaderNameType].Tag)];
+                        row.Cells[indexRowExclude].Value = (bool)row.Cells[indexRowExclude].Tag ? ClassMyImages.getCross(Color.Red) : blank;
+                    }
+                    else
+                    {
+                        row.Cells[indexRowExclude].Value = blank;
+                    }
+                }
+                catch
+                {
+                }
+            }
+            showItemNumber();
+        }
+
+        /// <summary>
+        /// Window list: how many open windows each rule's title matches now, by its match type.
+        /// </summary>
+        private void updateRemark()
+        {
+            IDictionary<IntPtr, string> windows = FormAddList.GetOpenWindows();
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                try
+                {
+                    bool exclude = (bool)row.Cells[indexRowExclude].Tag;
+                    StringCollection rule = new StringCollection();
+                    rule.Add(row.Cells[indexRowName].Value + ",1,0," + row.Cells[indexRowHeaderNameType].Tag + "," + (exclude ? "1" : "0") + ",-1");
+                    int count = windows.Values.Count(title => getCurrentSavedData(rule, title, DataTypeEnum.Window, exclude ? ExcludeEnum.Yes : ExcludeEnum.No) != null);
+                    row.Cells[indexRowRemark].Value = count.ToString();
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// Software list: the icon and description of the running process of the row's name, or
+        /// the missing-process image.
+        /// </summary>
+        private void updateRowProcessData(DataGridViewRow row)
+        {
+            try
+            {
+                row.Cells[indexRowHeaderNameType].Value = processMissingImage;
+                row.Cells[indexRowRemark].Value = "";
+                Process[] processes = Process.GetProcessesByName(row.Cells[indexRowName].Value.ToString());
+                if (processes.Length == 0)
+                    return;
+
+                string path = getPath(processes[0]);
+                row.Cells[indexRowRemark].Value = FileVersionInfo.GetVersionInfo(path).FileDescription;
+                row.Cells[indexRowHeaderNameType].Value = new Bitmap(Icon.ExtractAssociatedIcon(path).ToBitmap(), 18, 18);
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Adds a few sample rules to both lists; names already listed are skipped.
+        /// </summary>
+        private void loadSampleData(string title)
+        {
+            string[] softwareSamples = { "notepad,1,0,0,0,-1", "mspaint,1,0,0,0,-1", "explorer,0,0,0,0,-1" };
+            string[] windowSamples = { "Notepad,1,0,3,0,-1", "Calculator,1,0,0,0,-1", "Paint,1,0,1,0,-1", "Settings,0,0,0,1,-1" };
+            int added = addSamples(savedSettings.softwareList, softwareSamples) + addSamples(savedSettings.windowList, windowSamples);
+            savedSettings.Save();
+            dataGridViewBuild();
+            lbInfo.Text = title + " [" + added + "]";
+        }
+
+        private int addSamples(StringCollection collection, string[] samples)
+        {
+            int added = 0;
+            foreach (string sample in samples)
+            {
+                string name = sample.Split(',')[indexDataName];
+                if (collection.Cast<string>().Any(item => item.Split(',')[indexDataName] == name))
+                    continue;
+                collection.Add(sample);
+                added++;
+            }
+            return added;
+        }
+
+        /// <summary>
+        /// Underlines the menu of the list shown.
+        /// </summary>
+        private void markCurrentMenuType()
+        {
+            softwareMenu.BackgroundImage = ClassMyImages.menuBackLine(softwareMenu, listType == ListTypeEnum.Software ? Color.Red : Color.Gray);
+            windowMenu.BackgroundImage = ClassMyImages.menuBackLine(windowMenu, listType == ListTypeEnum.Window ? Color.Red : Color.Gray);
+            bottomFilterMenu.Text = LangClass.getTextFromDict("SelectFilter");
+        }
+
+        private void setTheme()
+        {
+            Theme.setForm(this);
+            Theme.setMenuTheme(menuStrip1);
+            Theme.setMenuTheme(statusStrip1);
+            Theme.setMenuTheme(iconCtxMenuStrip);
+            Theme.setMenuTheme(filterCtxMenuStrip);
+            Theme.setMenuTheme(panelCtxMenuStrip);
+            dataGridView1.BackgroundColor = BackColor;
+            dataGridView1.DefaultCellStyle.BackColor = BackColor;
+            dataGridView1.DefaultCellStyle.ForeColor = ForeColor;
+        }
+
+        private void fontSettings()
+        {
+            Theme.setFontSize(this);
+            menuStrip1.Font = Theme.getFont(menuStrip1);
+            statusStrip1.Font = Theme.getFont(statusStrip1);
+        }
+
+        /// <summary>
+        /// Registers or removes the background panel's hotkey (id 1) with the settings' keys.
+        /// </summary>
+        private void hotkeyInit(hotheyInitEnum initEnum)
+        {
+            if (initEnum == hotheyInitEnum.UnregisterHotKey)
+                UnregisterHotKey(Handle, hotkeyId);
+            else if (savedSettings.hotkeyEnable)
+                RegisterHotKey(Handle, hotkeyId, savedSettings.hotkeyModifiers, savedSettings.hotkeyCode);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_HOTKEY && (int)m.WParam == hotkeyId)
+                onBackground();
+
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// A DWORD under HKCU\Software\Microsoft\ColorFiltering.
+        /// </summary>
+        private void setColorFiltering(string valueName, int value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyNameColorFiltering))
+                key.SetValue(valueName, value, RegistryValueKind.DWord);
+        }
+
+        /// <summary>
+        /// Turns the filter on: the matched rule's own filter (savedData) unless it is -1 or
+        /// defaultFilter is set, else the default winToolsFilterType.
+        /// </summary>
+        private void winToolsFilterOn(bool defaultFilter)
+        {
+            currentFilterType = -1;
+            if (!defaultFilter && savedData != null && Convert.ToInt32(savedData[indexDataFilterType]) >= 0)
+                currentFilterType = Convert.ToInt32(savedData[indexDataFilterType]);
+
+            setFullscreenColorEffect(winToolsFilterList[currentFilterType >= 0 ? currentFilterType : savedSettings.winToolsFilterType]);
+            winToolsFilterStatus = true;
+        }
+
+        private void winToolsFilterOff()
+        {
+            setFullscreenColorEffect(getEffect(identityTransform()));
+            winToolsFilterStatus = false;
+            currentFilterType = -1;
+        }
+
+        private void winToolsFilterToggle()
+        {
+            if (winToolsFilterStatus)
+                winToolsFilterOff();
+            else
+                winToolsFilterOn(true);
+        }
+
+        private static void setFullscreenColorEffect(MAGCOLOREFFECT effect)
+        {
+            MagSetFullscreenColorEffect(ref effect);
+        }
+
+        private static MAGCOLOREFFECT getEffect(float[,] transform)
+        {
+            return new MAGCOLOREFFECT { transform = transform };
+        }
+
+        private static float[,] identityTransform()
+        {
+            return new float[,] { { 1, 0, 0, 0, 0 }, { 0, 1, 0, 0, 0 }, { 0, 0, 1, 0, 0 }, { 0, 0, 0, 1, 0 }, { 0, 0, 0, 0, 1 } };
+        }
+
+        /// <summary>
+        /// The 13 filters in the order of WinToolsFilterTypeEnum (the custom ones from the
+        /// settings), their names, short names (A1..C4 after the menu's sections), menu images,
+        /// and the background panel themes.
+        /// </summary>
+        private void initFilters()
+        {
+            winToolsFilterList.Clear();
+            winToolsFilterList.Add(getEffect(new float[,] { { 0.3f, 0.3f, 0.3f, 0, 0 }, { 0.59f, 0.59f, 0.59f, 0, 0 }, { 0.11f, 0.11f, 0.11f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 0, 0, 0, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { -1, 0, 0, 0, 0 }, { 0, -1, 0, 0, 0 }, { 0, 0, -1, 0, 0 }, { 0, 0, 0, 1, 0 }, { 1, 1, 1, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { -0.3f, -0.3f, -0.3f, 0, 0 }, { -0.59f, -0.59f, -0.59f, 0, 0 }, { -0.11f, -0.11f, -0.11f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 1, 1, 1, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { 0.393f, 0.349f, 0.272f, 0, 0 }, { 0.769f, 0.686f, 0.534f, 0, 0 }, { 0.189f, 0.168f, 0.131f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 0, 0, 0, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { -0.393f, -0.349f, -0.272f, 0, 0 }, { -0.769f, -0.686f, -0.534f, 0, 0 }, { -0.189f, -0.168f, -0.131f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 1.351f, 1.203f, 0.937f, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { -0.18f, -0.34f, -0.27f, 0, 0 }, { -0.75f, -0.87f, -0.51f, 0, 0 }, { -0.18f, -0.15f, -0.01f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 1.13f, 1.10f, 0.93f, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { 1.09f, -0.93f, -0.93f, 0, 0 }, { -1.82f, 0.17f, -1.84f, 0, 0 }, { -0.24f, -0.25f, 1.76f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 1, 1, 1, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { 0.33f, -0.67f, -0.67f, 0, 0 }, { -0.67f, 0.33f, -0.67f, 0, 0 }, { -0.67f, -0.67f, 0.33f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 1, 1, 1, 0, 1 } }));
+            winToolsFilterList.Add(getEffect(new float[,] { { -0.8f, 0, 0, 0, 0 }, { 0, -0.8f, 0, 0, 0 }, { 0, 0, -0.8f, 0, 0 }, { 0, 0, 0, 1, 0 }, { 0.9f, 0.9f, 0.9f, 0, 1 } }));
+            for (int i = 0; i < 4; i++)
+                winToolsFilterList.Add(getEffect(identityTransform()));
+
+            initCustomFiltersCollection();
+            loadCustomFilters();
+            initFilterNameList();
+
+            filterShortInfo.Clear();
+            filterCtxMenuImages.Clear();
+            char section = 'A';
+            int number = 0;
+            foreach (ToolStripItem it in selectWinToolsMenu.DropDownItems)
+            {
+                if (it is ToolStripSeparator)
+                {
+                    section++;
+                    number = 0;
+                    continue;
+                }
+                number++;
+                filterShortInfo.Add(section.ToString() + number);
+                filterCtxMenuImages.Add(ClassMyImages.getFullSquare(getFilteredColor(winToolsFilterList[(int)it.Tag], Color.SteelBlue)));
+            }
+
+            // One "R,G,B,image,invert" line per filter and the normal panel at nonFilteredIndex.
+            while (savedSettings.backPanelAppearanceData.Count <= nonFilteredIndex)
+                savedSettings.backPanelAppearanceData.Add(savedSettings.backPanelAppearanceData.Count == nonFilteredIndex ? "0,0,0,0,0" : "255,255,255,0,0");
+            savedSettings.Save();
+        }
+
+        private static Color getFilteredColor(MAGCOLOREFFECT effect, Color color)
+        {
+            float[] input = { color.R / 255f, color.G / 255f, color.B / 255f, 1, 1 };
+            int[] output = new int[3];
+            for (int col = 0; col < 3; col++)
+            {
+                float value = 0;
+                for (int row = 0; row < 5; row++)
+                    value += input[row] * effect.transform[row, col];
+                output[col] = Math.Max(0, Math.Min(255, (int)(value * 255)));
+            }
+            return Color.FromArgb(output[0], output[1], output[2]);
+        }
+
+        /// <summary>
+        /// The filter names in the order of winToolsFilterList, from the filter menu.
+        /// </summary>
+        private void initFilterNameList()
+        {
+            filterNameList.Clear();
+            foreach (ToolStripItem it in selectWinToolsMenu.DropDownItems)
+            {
+                if (!(it is ToolStripMenuItem))
+                    continue;
+
+                int itTag = (int)it.Tag;
+                if (itTag >= (int)WinToolsFilterTypeEnum.CustomMenu)
+                    filterNameList.Add(LangClass.getTextFromDict("CustomMenu") + " " + (itTag - (int)WinToolsFilterTypeEnum.CustomMenu + 1).ToString());
+                else
+                    filterNameList.Add(it.Text);
+            }
+        }
+
+        /// <summary>
+        /// Four identity filters when customFilters does not hold four.
+        /// </summary>
+        private void initCustomFiltersCollection()
+        {
+            if (savedSettings.customFilters.Count == 4)
+                return;
+
+            savedSettings.customFilters.Clear();
+            for (int i = 0; i < 4; i++)
+                savedSettings.customFilters.Add("100,0,0,0,0,0,100,0,0,0,0,0,100,0,0,0,0,0,100,0,0,0,0,0,100");
+            savedSettings.Save();
+        }
+
+        private void loadCustomFilters()
+        {
+            for (int i = 0; i < 4; i++)
+                loadCustomFilter(i);
+        }
+
+        /// <summary>
+        /// Loads custom slot number (0..3), 25 comma-separated hundredths, into its place in
+        /// winToolsFilterList, and applies it again when it is the filter on screen.
+        /// </summary>
+        public static void loadCustomFilter(int number)
+        {
+            string[] values = savedSettings.customFilters[number].Split(',');
+            float[,] transform = new float[5, 5];
+            for (int i = 0; i < 25; i++)
+                transform[i / 5, i % 5] = Convert.ToSingle(values[i], CultureInfo.InvariantCulture) / 100f;
+
+            int filterType = (int)WinToolsFilterTypeEnum.CustomMenu + number;
+            winToolsFilterList[filterType] = getEffect(transform);
+
+            if (winToolsFilterStatus && (currentFilterType >= 0 ? currentFilterType : savedSettings.winToolsFilterType) == filterType)
+                setFullscreenColorEffect(winToolsFilterList[filterType]);
+        }
+
+        public static void saveCustomFilter(MAGCOLOREFFECT effect, int number)
+        {
+            List<string> values = new List<string>();
+            for (int i = 0; i < 25; i++)
+                values.Add(Math.Round(effect.transform[i / 5, i % 5] * 100f).ToString(CultureInfo.InvariantCulture));
+
+            savedSettings.customFilters[number] = string.Join(",", values);
+            savedSettings.Save();
+        }
     }
 
 

@@ -102,7 +102,7 @@ namespace easyinvert
                 // Setting the index raises SelectedIndexChanged, which loads that filter. If the
                 // saved index is out of range, the throw is swallowed and the identity values are
                 // not loaded.
-                toolStripComboBox1.SelectedIndex = savedSettings.calvoDexFilterType;
+                toolStripComboBox1.SelectedIndex = savedSettings.winToolsFilterType;
             }
             catch { }
         }
@@ -772,8 +772,8 @@ namespace easyinvert
                     // determine filter
                     int idx = toolStripComboBox1.SelectedIndex;
                     // The combo items were added in the order of Form1.filterNameList, so
-                    // SelectedIndex is used directly as an index into Form1.calvoDexFilterList.
-                    var fil = Form1.calvoDexFilterList[idx];
+                    // SelectedIndex is used directly as an index into Form1.winToolsFilterList.
+                    var fil = Form1.winToolsFilterList[idx];
                     loadFilter(fil);
                 }
             }
@@ -858,7 +858,7 @@ namespace easyinvert
                         string name = Form1.filterNameList[startIndex+idx];
                         ((ToolStripItem)item).Text = name;
 
-                        if (startIndex + idx == savedSettings.calvoDexFilterType)
+                        if (startIndex + idx == savedSettings.winToolsFilterType)
                         {
                             ((ToolStripItem)item).BackgroundImage =
                                 ClassMyImages.menuBackImage(
