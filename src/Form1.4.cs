@@ -274,8 +274,12 @@ namespace easyinvert
         static extern bool CloseHandle(IntPtr hHandle);
         [DllImport("Magnification.dll")]
         static extern bool MagInitialize();
+        /// <summary>
+        /// Takes the 25 floats of a MAGCOLOREFFECT in row order; a flat array passes the same
+        /// memory as the struct, and Mono cannot marshal the struct's two-dimensional array.
+        /// </summary>
         [DllImport("Magnification.dll")]
-        static extern bool MagSetFullscreenColorEffect(ref MAGCOLOREFFECT pEffect);
+        static extern bool MagSetFullscreenColorEffect(float[] pEffect);
 
         #endregion
 

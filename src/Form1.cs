@@ -1480,7 +1480,7 @@ namespace easyinvert
 
         private static void setFullscreenColorEffect(MAGCOLOREFFECT effect)
         {
-            MagSetFullscreenColorEffect(ref effect);
+            MagSetFullscreenColorEffect(effect.transform.Cast<float>().ToArray());
         }
 
         private static MAGCOLOREFFECT getEffect(float[,] transform)
