@@ -25,9 +25,14 @@ namespace easyinvert
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when Form1_Shown's ShowInTaskbar recreates the handle.
+            if (initOk)
+                return;
+
             try
             {
                 Text = Application.ProductName;
+                lbInfo.Text = "";
                 initMenus();
                 initFilters();
                 initDataGridView1();
@@ -54,7 +59,6 @@ namespace easyinvert
                 // Windows' own colour filter hotkey stays off while this program runs;
                 // Form1_FormClosing turns it on again.
                 setColorFiltering(HotkeyEnabledKey, 0);
-                hotkeyInit(hotheyInitEnum.RegisterHotKey);
                 startAutoProfile();
             }
             catch (Exception exception)
@@ -69,12 +73,21 @@ namespace easyinvert
         /// </summary>
         private void Form1_Shown(object sender, EventArgs e)
         {
-            if (autostart)
-                Hide();
+            try
+            {
+                initOk = true;
+                if (autostart)
+                    Hide();
 
-            Opacity = 1;
-            ShowInTaskbar = true;
-            initOk = true;
+                Opacity = 1;
+                // This recreates the window handle, so the hotkey is registered after it.
+                ShowInTaskbar = true;
+                hotkeyInit(hotheyInitEnum.RegisterHotKey);
+            }
+            catch (Exception exception)
+            {
+                FormMessage.ExceptionTextOut(exception);
+            }
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using easyinvert.Properties;
@@ -72,15 +71,6 @@ namespace easyinvert
         };
 
         /// <summary>
-        /// The designer text of each translated control or item, so that a name found in one
-        /// language file but not in another falls back to it instead of keeping the old text.
-        /// </summary>
-        private static readonly ConditionalWeakTable<object, string> originalTexts =
-            new ConditionalWeakTable<object, string>();
-
-        private static bool dictLoaded = false;
-
-        /// <summary>
         /// The Custom language file: "easyinvert\custom.txt" in the user's application data folder
         /// (~/.config/easyinvert/custom.txt under Mono).
         /// </summary>
@@ -98,15 +88,7 @@ namespace easyinvert
         /// </summary>
         public static string getTextFromDict(string key)
         {
-            if (key == null)
-                return "";
-
-            // Loads the current language on first use, unless someone has filled langDict already.
-            if (!dictLoaded && DictClass.langDict.Count == 0)
-                loadLanguage();
-
-            string text = findText(key);
-            return text ?? key;
+            return findText(key) ?? key;
         }
 
         /// <summary>
@@ -115,12 +97,6 @@ namespace easyinvert
         /// </summary>
         public static void applyLangDict(Form form)
         {
-            if (form == null)
-                return;
-
-            if (!dictLoaded && DictClass.langDict.Count == 0)
-                loadLanguage();
-
             if (form.ContextMenuStrip != null)
                 applyToItems(form.ContextMenuStrip.Items, null);
 
@@ -135,10 +111,6 @@ namespace easyinvert
         public static void currentLanguageOut(Form form)
         {
             loadLanguage();
-
-            if (form == null)
-                return;
-
             Form1 form1 = form as Form1;
 
             if (form1 == null)
@@ -202,28 +174,16 @@ namespace easyinvert
 
         /// <summary>
         /// Writes texts to the Custom language file as "key=text" lines, creating its folder.
-        /// Keys of the existing file that are not in texts are kept.
         /// </summary>
         internal static void writeCustomFile(Dictionary<string, string> texts)
         {
-            Dictionary<string, string> existing = readLanguageFile(customFilePath);
             StringBuilder sb = new StringBuilder();
 
             foreach (KeyValuePair<string, string> pair in texts)
             {
                 sb.Append(pair.Key);
                 sb.Append('=');
-                sb.AppendLine(oneLine(pair.Value));
-            }
-
-            foreach (KeyValuePair<string, string> pair in existing)
-            {
-                if (texts.ContainsKey(pair.Key))
-                    continue;
-
-                sb.Append(pair.Key);
-                sb.Append('=');
-                sb.AppendLine(oneLine(pair.Value));
+                sb.AppendLine(pair.Value.Replace("\r", " ").Replace("\n", " "));
             }
 
             Directory.CreateDirectory(Path.GetDirectoryName(customFilePath));
@@ -259,8 +219,6 @@ namespace easyinvert
             {
                 DictClass.langDict[pair.Key] = pair.Value;
             }
-
-            dictLoaded = true;
         }
 
         /// <summary>
@@ -370,43 +328,24 @@ namespace easyinvert
         }
 
         /// <summary>
-        /// Sets the text of a control or tool-strip item from its name (or its entry in itemKeys).
-        /// Items that are not translated keep or get back their designer text.
+        /// Sets the text of a control or tool-strip item whose name (or its entry in itemKeys)
+        /// is a dictionary key.
         /// </summary>
         private static void applyText(object target, string name, Dictionary<string, string> itemKeys)
         {
-            if (string.IsNullOrEmpty(name))
-                return;
-
-            string text = findText(name);
+            string text = string.IsNullOrEmpty(name) ? null : findText(name);
             string aliasKey;
 
             if (text == null && itemKeys != null && itemKeys.TryGetValue(name, out aliasKey))
                 text = findText(aliasKey);
 
-            Control control = target as Control;
-            ToolStripItem item = target as ToolStripItem;
-            string currentText = control != null ? control.Text : (item != null ? item.Text : null);
-            string originalText;
-
-            if (!originalTexts.TryGetValue(target, out originalText))
-            {
-                // Untranslated items are remembered only once a language file names them, so
-                // texts Form1 sets itself are left alone.
-                if (text == null)
-                    return;
-
-                originalText = currentText;
-                originalTexts.Add(target, originalText);
-            }
-
             if (text == null)
-                text = originalText;
+                return;
 
-            if (control != null)
-                control.Text = text;
-            else if (item != null)
-                item.Text = text;
+            if (target is Control)
+                ((Control)target).Text = text;
+            else
+                ((ToolStripItem)target).Text = text;
         }
 
         private static Image getFlagImage(int language)
@@ -430,12 +369,5 @@ namespace easyinvert
             }
         }
 
-        private static string oneLine(string text)
-        {
-            if (text == null)
-                return "";
-
-            return text.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ');
-        }
     }
 }

@@ -10,6 +10,17 @@ namespace easyinvert.Properties
 
         public static Settings Default => defaultInstance;
 
+        /// <summary>
+        /// Mono writes a setting that was never assigned as an empty value, so each value is
+        /// assigned to itself before the base class saves.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (System.Configuration.SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [System.Configuration.UserScopedSetting()]
         [System.Configuration.DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />")]
         public System.Collections.Specialized.StringCollection softwareList
