@@ -15,6 +15,7 @@ namespace easyinvert.Tests
             Form1 form = null;
             Thread start = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
             start.SetApartmentState(ApartmentState.STA);
+            start.IsBackground = true;
             start.Start();
             for (int i = 0; i < 200 && form == null; i++)
             {
