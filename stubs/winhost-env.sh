@@ -9,7 +9,7 @@
 # lib*.so names of the library.
 
 winhost_env() {
-    local bin="${1:-$WINHOST_BIN}"
+    local bin="${1:-${WINHOST_BIN:-}}"
     if [ -z "$bin" ] || [ ! -x "$bin/magnify" ]; then
         echo "winhost-env.sh: give the folder holding magnify (make -C stubs OUT=...)" >&2
         return 1

@@ -3,6 +3,8 @@
  * Magnification.dll that easyinvert calls, when it runs under Mono on X11.
  * Windows are X windows (the handle is the X window id), processes are /proc
  * entries, and the screen colour effect is only printed on stderr.
+ * Hotkeys and the focus/title hook work on X connections and threads of
+ * their own; the hook's callback runs on a short-lived thread, not the UI's.
  */
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
@@ -65,11 +67,9 @@ static Display *open_dpy(void)
 {
     XInitThreads();    /* threads share main_dpy and hk_dpy */
     Display *d = XOpenDisplay(NULL);
-    if (!d)
-        return NULL;
     pthread_mutex_lock(&lock);
     ensure_handler();
-    for (int i = 0; i < 32; i++)
+    for (int i = 0; d && i < 32; i++)
         if (!mine[i]) { mine[i] = d; break; }
     pthread_mutex_unlock(&lock);
     return d;
@@ -84,19 +84,17 @@ static void close_dpy(Display *d)
     XCloseDisplay(d);
 }
 
+static void open_main(void) { main_dpy = open_dpy(); }
+
+/* The connection for the plain window calls, opened on first use. */
 static Display *dpy(void)
 {
+    static pthread_once_t once = PTHREAD_ONCE_INIT;
+    pthread_once(&once, open_main);
     pthread_mutex_lock(&lock);
     ensure_handler();
-    Display *d = main_dpy;
     pthread_mutex_unlock(&lock);
-    if (!d) {
-        d = open_dpy();
-        pthread_mutex_lock(&lock);
-        if (main_dpy) { Display *t = d; d = main_dpy; pthread_mutex_unlock(&lock); if (t) close_dpy(t); }
-        else { main_dpy = d; pthread_mutex_unlock(&lock); }
-    }
-    return d;
+    return main_dpy;
 }
 
 /* ---- window helpers ---------------------------------------------------- */
@@ -377,25 +375,37 @@ static void post_hotkey(const HotKey *k)
     XFlush(hk_dpy);
 }
 
+/* hk_dpy is used only with the lock held, so that no thread waits in Xlib
+ * for events while another one asks the server something on it (libX11
+ * aborts on that); hence the poll instead of a blocking XNextEvent. */
 static void *hotkey_thread(void *arg)
 {
+    struct pollfd p = { ConnectionNumber(hk_dpy), POLLIN, 0 };
     (void)arg;
     for (;;) {
-        XEvent e;
-        XNextEvent(hk_dpy, &e);
-        if (e.type != KeyPress) continue;
         pthread_mutex_lock(&lock);
-        for (int i = 0; i < nhot; i++)
-            if (hot[i].code == e.xkey.keycode && hot[i].mods == (e.xkey.state & HOT_MODS)) {
-                HotKey k = hot[i];
-                pthread_mutex_unlock(&lock);
-                post_hotkey(&k);
-                pthread_mutex_lock(&lock);
-                break;
-            }
+        while (XPending(hk_dpy)) {
+            XEvent e;
+            XNextEvent(hk_dpy, &e);
+            for (int i = 0; e.type == KeyPress && i < nhot; i++)
+                if (hot[i].code == e.xkey.keycode && hot[i].mods == (e.xkey.state & HOT_MODS)) {
+                    post_hotkey(&hot[i]);
+                    break;
+                }
+        }
         pthread_mutex_unlock(&lock);
+        poll(&p, 1, 200);
     }
     return NULL;
+}
+
+/* Ungrabs hot[i] and drops it; called with the lock held. */
+static void drop_hotkey(int i)
+{
+    for (int j = 0; j < 4; j++)
+        XUngrabKey(hk_dpy, hot[i].code, hot[i].mods | lock_mods[j], DefaultRootWindow(hk_dpy));
+    XFlush(hk_dpy);
+    hot[i] = hot[--nhot];
 }
 
 int RegisterHotKey(HWND hwnd, int id, unsigned fsModifiers, unsigned vk)
@@ -410,16 +420,21 @@ int RegisterHotKey(HWND hwnd, int id, unsigned fsModifiers, unsigned vk)
         if (!hk_dpy || pthread_create(&t, NULL, hotkey_thread, NULL)) return 0;
         pthread_detach(t);
     }
-    KeyCode code = XKeysymToKeycode(hk_dpy, ks);
-    if (!code) return 0;
     pthread_mutex_lock(&lock);
-    int ok = nhot < 64;
+    KeyCode code = XKeysymToKeycode(hk_dpy, ks);
+    ensure_handler();
+    /* as on Windows, a destroyed window's hotkeys are gone (Mono recreates
+     * a form's window, and so its handle, now and then) */
+    XWindowAttributes a;
+    for (int i = nhot - 1; i >= 0; i--)
+        if (!XGetWindowAttributes(hk_dpy, (Window)hot[i].hwnd, &a))
+            drop_hotkey(i);
+    int ok = code && nhot < 64;
     for (int i = 0; i < nhot && ok; i++)    /* same id, or same keys, is taken */
         if ((hot[i].hwnd == hwnd && hot[i].id == id) || (hot[i].code == code && hot[i].mods == mods))
             ok = 0;
     if (ok) {
         Window root = DefaultRootWindow(hk_dpy);
-        ensure_handler();    /* under lock, as everywhere */
         hk_error = 0;
         for (int i = 0; i < 4; i++)
             XGrabKey(hk_dpy, code, mods | lock_mods[i], root, False, GrabModeAsync, GrabModeAsync);
@@ -442,10 +457,7 @@ int UnregisterHotKey(HWND hwnd, int id)
     pthread_mutex_lock(&lock);
     for (int i = 0; i < nhot; i++)
         if (hot[i].hwnd == hwnd && hot[i].id == id) {
-            for (int j = 0; j < 4; j++)
-                XUngrabKey(hk_dpy, hot[i].code, hot[i].mods | lock_mods[j], DefaultRootWindow(hk_dpy));
-            XFlush(hk_dpy);
-            hot[i] = hot[--nhot];
+            drop_hotkey(i);
             ok = 1;
             break;
         }
@@ -472,14 +484,28 @@ static unsigned ms_now(void)
     return (unsigned)(t.tv_sec * 1000 + t.tv_nsec / 1000000);
 }
 
+/* The callback runs on a short-lived thread of its own: a thread that has
+ * called managed code stays attached to Mono, which waits for it to end
+ * before the program can exit, so the hook's thread must never call it. */
+typedef struct { Hook *k; unsigned ev; HWND hwnd; unsigned pid; } Call;
+
+static void *call_thread(void *arg)
+{
+    Call *c = arg;
+    c->k->cb(c->k, c->ev, c->hwnd, 0 /* OBJID_WINDOW */, 0 /* CHILDID_SELF */, c->pid, ms_now());
+    return NULL;
+}
+
 static void fire(Hook *k, unsigned ev, Window top)
 {
     if (ev < k->min || ev > k->max || !top) return;
     unsigned pid = pid_of(k->d, top);
     if ((k->pid && pid != k->pid) || ((k->flags & WINEVENT_SKIPOWNPROCESS) && pid == (unsigned)getpid()))
         return;
-    if (!k->stop)
-        k->cb(k, ev, handle_of(k->d, top), 0 /* OBJID_WINDOW */, 0, pid, ms_now());
+    Call c = { k, ev, handle_of(k->d, top), pid };
+    pthread_t t;
+    if (!k->stop && !pthread_create(&t, NULL, call_thread, &c))
+        pthread_join(t, NULL);    /* one at a time, in order */
 }
 
 /* Focus changes come as FocusOut on the watched top-level or as
@@ -516,11 +542,12 @@ void *SetWinEventHook(unsigned eventMin, unsigned eventMax, void *hmod, WinEvent
                       unsigned idProcess, unsigned idThread, unsigned dwFlags)
 {
     (void)hmod; (void)idThread;
-    Hook *k = calloc(1, sizeof *k);
     int slot = -1;
     pthread_t t;
-    if (!cb || !(k->d = open_dpy())) { free(k); return NULL; }
-    *k = (Hook){ k->d, eventMin, eventMax, idProcess, dwFlags, cb, 0, 0, NULL };
+    Display *d = cb ? open_dpy() : NULL;
+    if (!d) return NULL;
+    Hook *k = malloc(sizeof *k);
+    *k = (Hook){ d, eventMin, eventMax, idProcess, dwFlags, cb, 0, 0, NULL };
     /* the state now is the baseline: only later changes are reported */
     k->fg = foreground(k->d);
     k->title = k->fg ? title_of(k->d, k->fg) : strdup("");
