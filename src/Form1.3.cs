@@ -584,17 +584,10 @@ namespace easyinvert
                         if (s.StartsWith("."))
                             s = "0" + s;
 
-                        // This runs twice so that a single digit after the dot gets two zeros, for
-                        // example "1." becomes "1.00".
-                        if (s.Length < 4)
-                            s = s + "0";
-
-                        if (s.Length < 4)
-                            s = s + "0";
-
-
-                        if (s.Length > 4)
-                            s = s.Substring(0, 4);
+                        // Exactly two digits are kept after the dot, counted from the dot rather
+                        // than from the start, so "1." becomes "1.00" and "10.5" becomes "10.50"
+                        // (1050, refused below) instead of "10.5" (105).
+                        s = (s + "00").Substring(0, s.IndexOf('.') + 3);
 
                         s = s.Replace(".", "");
 
