@@ -8,7 +8,7 @@ namespace easyinvert.Tests
         [Fact]
         public void WrongKeyIsRefusedAndTrialStays()
         {
-            withForm1(form =>
+            UI.WithForm1(form =>
             {
                 int days = ClassKey.keyStruct.remainingDays;
                 string state = null;
@@ -70,15 +70,5 @@ namespace easyinvert.Tests
             }
         }
 
-        // Closes Form1 as Exit does, so its foreground hook ends with the test (UI.Run disposes only).
-        static void withForm1(Action<Form1> body)
-        {
-            UI.Run(() =>
-            {
-                Form1 form = UI.StartForm1();
-                try { body(form); }
-                finally { UI.Set(form, "exitCtxMenuClicked", true); form.Close(); }
-            });
-        }
     }
 }

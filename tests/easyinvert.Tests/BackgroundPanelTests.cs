@@ -9,23 +9,6 @@ namespace easyinvert.Tests
 {
     public class BackgroundPanelTests
     {
-        // Closes Form1 as Exit does, so that its foreground hook does not outlive the test.
-        static void WithForm1(Action<Form1> body)
-        {
-            UI.Run(() =>
-            {
-                Form1 form = UI.StartForm1();
-                try
-                {
-                    body(form);
-                }
-                finally
-                {
-                    UI.Set(form, "exitCtxMenuClicked", true);
-                    form.Close();
-                }
-            });
-        }
 
         // The hotkey as Windows delivers it: WM_HOTKEY with the registered id 1.
         static Form Hotkey(Form1 form)
@@ -41,7 +24,7 @@ namespace easyinvert.Tests
         [InlineData(true)]
         public void HotkeyOpensPanelInThemeOfCurrentState(bool filterOn)
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 Settings.Default.winToolsFilterType = 3;
                 Settings.Default.backPanelAppearanceData[3] = "200,100,50,0,0";
@@ -64,7 +47,7 @@ namespace easyinvert.Tests
         [InlineData(2, "OnClick", false)]
         public void PanelClosesOnlyByTheChosenClick(int closeMode, string click, bool closes)
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 Settings.Default.closeBackFormInt = closeMode;
                 Form panel = Hotkey(form);
@@ -81,7 +64,7 @@ namespace easyinvert.Tests
         [InlineData(true, 13)]
         public void ThemeSavedFromEditorReadsBack(bool normalView, int index)
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 Settings.Default.winToolsFilterType = 4;
                 int otherIndex = index == 13 ? 4 : 13;

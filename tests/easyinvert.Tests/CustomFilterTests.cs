@@ -11,23 +11,6 @@ namespace easyinvert.Tests
         const string Identity = "100,0,0,0,0,0,100,0,0,0,0,0,100,0,0,0,0,0,100,0,0,0,0,0,100";
         const string Hundredths = "-39,-34,-27,0,0,-76,-68,-53,0,0,-18,-16,-13,0,0,0,0,0,100,0,150,120,93,0,100";
 
-        // Closes Form1 as Exit does, so that its foreground hook does not outlive the test.
-        static void WithForm1(Action<Form1> body)
-        {
-            UI.Run(() =>
-            {
-                Form1 form = UI.StartForm1();
-                try
-                {
-                    body(form);
-                }
-                finally
-                {
-                    UI.Set(form, "exitCtxMenuClicked", true);
-                    form.Close();
-                }
-            });
-        }
 
         static float[] Floats(string hundredths)
         {
@@ -37,7 +20,7 @@ namespace easyinvert.Tests
         [Fact]
         public void SimpleEditorSaveLandsInSettingsAndFilterList()
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 UI.OnDialog<FormSimpleEditor>(editor =>
                 {
@@ -65,7 +48,7 @@ namespace easyinvert.Tests
         [InlineData("{ 10.5, 0.00, 0.00, 0.00, 0.00 }\n{ 0.00, 1.00, 0.00, 0.00, 0.00 }\n{ 0.00, 0.00, 1.00, 0.00, 0.00 }\n{ 0.00, 0.00, 0.00, 1.00, 0.00 }\n{ 0.00, 0.00, 0.00, 0.00, 1.00 }", null)]
         public void ClipboardLoadTakesListedLayoutsAndRefusesOthers(string text, string expected)
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 bool helpShown = false;
                 UI.OnDialog<FormMessage>(message =>
@@ -87,7 +70,7 @@ namespace easyinvert.Tests
         [Fact]
         public void CopiedFilterLoadsBackIntoAnotherSlot()
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 Settings.Default.customFilters[0] = Hundredths;
                 UI.Click(form.clipboardMenu, form.copyCustom1Menu, "clipboardMenu_DropDownItemClicked", form);
@@ -100,7 +83,7 @@ namespace easyinvert.Tests
         [Fact]
         public void ClearCustomFiltersResetsAllFourToIdentity()
         {
-            WithForm1(form =>
+            UI.WithForm1(form =>
             {
                 for (int slot = 0; slot < 4; slot++)
                 {

@@ -14,7 +14,7 @@ namespace easyinvert.Tests
         [Fact]
         public void ExportThenImportIntoEmptySettingsGivesTheListsBack()
         {
-            Run(form =>
+            UI.WithForm1(form =>
             {
                 Settings s = Settings.Default;
                 s.softwareList.Add("notepad,1,0,0,0,2");
@@ -45,7 +45,7 @@ namespace easyinvert.Tests
         [InlineData("<EasyInvert><Other>x,1,0,0,0,-1</Other></EasyInvert>")]
         public void ImportRefusesFileThatIsNotAnExport(string content)
         {
-            Run(form =>
+            UI.WithForm1(form =>
             {
                 Settings.Default.softwareList.Add("kept,1,0,0,0,-1");
                 string[][] before = Lists();
@@ -66,7 +66,7 @@ namespace easyinvert.Tests
         [Fact]
         public void DarkThemeIsSavedAndColoursTheForm()
         {
-            Run(form =>
+            UI.WithForm1(form =>
             {
                 Color light = form.BackColor;
                 UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
@@ -85,7 +85,7 @@ namespace easyinvert.Tests
         [Fact]
         public void ClassicFontButtonSwitchesTheFont()
         {
-            Run(form =>
+            UI.WithForm1(form =>
             {
                 Assert.Equal(9F, form.Font.Size);
                 UI.Call(form, "statusStrip1_ItemClicked", form.statusStrip1, new ToolStripItemClickedEventArgs(form.toolStripClassicFont));
@@ -94,26 +94,6 @@ namespace easyinvert.Tests
             });
         }
 
-        /// <summary>
-        /// Runs body on a started Form1, then exits it as the tray's Exit does, which removes its
-        /// foreground hook.
-        /// </summary>
-        static void Run(Action<Form1> body)
-        {
-            UI.Run(() =>
-            {
-                Form1 form = UI.StartForm1();
-                try
-                {
-                    body(form);
-                }
-                finally
-                {
-                    UI.Set(form, "exitCtxMenuClicked", true);
-                    form.Close();
-                }
-            });
-        }
 
         static string[][] Lists()
         {

@@ -120,25 +120,15 @@ namespace easyinvert.Tests
             });
         }
 
-        // A started Form1 with the filter delay off, closed as Exit closes it, which removes its
-        // foreground hook (a hook left behind would call into a collected form).
+        // A started Form1 with the filter delay off, so foreground changes act at once.
         internal static void Run(Action<Form1> body)
         {
-            UI.Run(() =>
+            // One filter state per process: earlier tests' forms may have left it on.
+            UI.Set(typeof(Form1), "winToolsFilterStatus", false);
+            UI.WithForm1(form =>
             {
-                // One filter state per process: earlier tests' forms may have left it on.
-                UI.Set(typeof(Form1), "winToolsFilterStatus", false);
-                Form1 form = UI.StartForm1();
                 Settings.Default.eventDrivenDelay = (int)DelayEnum.Disabled;
-                try
-                {
-                    body(form);
-                }
-                finally
-                {
-                    UI.Set(form, "exitCtxMenuClicked", true);
-                    form.Close();
-                }
+                body(form);
             });
         }
 

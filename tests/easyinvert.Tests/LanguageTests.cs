@@ -13,7 +13,7 @@ namespace easyinvert.Tests
         [Fact]
         public void HungarianChangesMenuTextsAndEnglishRestoresThem()
         {
-            withForm1(form =>
+            UI.WithForm1(form =>
             {
                 UI.Click(form.languagesMenu, form.hungarianMenu, "languagesMenu_DropDownItemClicked", form);
                 Assert.Equal("Kijelölés", form.selectMenu.Text);
@@ -28,7 +28,7 @@ namespace easyinvert.Tests
         [Fact]
         public void TranslatedTextShowsAfterChoosingCustom()
         {
-            withForm1(form =>
+            UI.WithForm1(form =>
             {
                 UI.OnDialog<FormTranslate>(f =>
                 {
@@ -74,7 +74,7 @@ namespace easyinvert.Tests
         [Fact]
         public void DarkThemeMenuRecoloursFormsAndBack()
         {
-            withForm1(form =>
+            UI.WithForm1(form =>
             {
                 Color dark = Color.FromArgb(32, 32, 32);
                 UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
@@ -92,15 +92,5 @@ namespace easyinvert.Tests
             });
         }
 
-        // Closes Form1 as Exit does, so its foreground hook ends with the test (UI.Run disposes only).
-        static void withForm1(Action<Form1> body)
-        {
-            UI.Run(() =>
-            {
-                Form1 form = UI.StartForm1();
-                try { body(form); }
-                finally { UI.Set(form, "exitCtxMenuClicked", true); form.Close(); }
-            });
-        }
     }
 }

@@ -83,27 +83,18 @@ namespace easyinvert.Tests
 
         /// <summary>
         /// Runs body on a started Form1 showing the window or software list, which holds the
-        /// rules; then exits it as the tray's Exit does, which removes its foreground hook.
+        /// rules.
         /// </summary>
         static void Run(bool window, string[] rules, Action<Form1> body)
         {
-            UI.Run(() =>
+            UI.WithForm1(form =>
             {
-                Form1 form = UI.StartForm1();
-                try
-                {
-                    (window ? Settings.Default.windowList : Settings.Default.softwareList).AddRange(rules);
-                    if (window)
-                        UI.Call(form, "windowMenu_Click", form.windowMenu, EventArgs.Empty);
-                    else
-                        UI.Click(form.dataMenu, form.refreshMenu, "dataMenu_DropDownItemClicked", form);
-                    body(form);
-                }
-                finally
-                {
-                    UI.Set(form, "exitCtxMenuClicked", true);
-                    form.Close();
-                }
+                (window ? Settings.Default.windowList : Settings.Default.softwareList).AddRange(rules);
+                if (window)
+                    UI.Call(form, "windowMenu_Click", form.windowMenu, EventArgs.Empty);
+                else
+                    UI.Click(form.dataMenu, form.refreshMenu, "dataMenu_DropDownItemClicked", form);
+                body(form);
             });
         }
 

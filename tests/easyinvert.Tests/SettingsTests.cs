@@ -14,7 +14,7 @@ namespace easyinvert.Tests
         public void SaveStoresValuesRunEntryAndNewHotkey()
         {
             bool hotkeyFree = true;
-            withForm1(form =>
+            UI.WithForm1(form =>
             {
                 UI.OnDialog<FormSettings>(f =>
                 {
@@ -99,15 +99,5 @@ namespace easyinvert.Tests
                 run.SetValue(Application.ProductName, value);
         }
 
-        // Closes Form1 as Exit does, so its foreground hook ends with the test (UI.Run disposes only).
-        static void withForm1(Action<Form1> body)
-        {
-            UI.Run(() =>
-            {
-                Form1 form = UI.StartForm1();
-                try { body(form); }
-                finally { UI.Set(form, "exitCtxMenuClicked", true); form.Close(); }
-            });
-        }
     }
 }

@@ -55,6 +55,27 @@ namespace easyinvert.Tests
             return form;
         }
 
+        /// <summary>
+        /// Runs body on a started Form1, then exits it as the tray's Exit does, which turns the
+        /// filter off and removes its hotkey and foreground hook.
+        /// </summary>
+        public static void WithForm1(Action<Form1> body)
+        {
+            Run(() =>
+            {
+                Form1 form = StartForm1();
+                try
+                {
+                    body(form);
+                }
+                finally
+                {
+                    Set(form, "exitCtxMenuClicked", true);
+                    form.Close();
+                }
+            });
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 10; i++)
