@@ -584,9 +584,8 @@ namespace easyinvert
                         if (s.StartsWith("."))
                             s = "0" + s;
 
-                        // Exactly two digits are kept after the dot, counted from the dot rather
-                        // than from the start, so "1." becomes "1.00" and "10.5" becomes "10.50"
-                        // (1050, refused below) instead of "10.5" (105).
+                        // Exactly two digits are kept after the dot, so "1." becomes "1.00" and
+                        // "10.5" becomes "10.50", which the range check below refuses.
                         s = (s + "00").Substring(0, s.IndexOf('.') + 3);
 
                         s = s.Replace(".", "");
