@@ -16,10 +16,6 @@ namespace easyinvert.Tests
         {
             Run(true, new string[0], form =>
             {
-                // Mono's settings provider saves untouched settings as empty values, so when
-                // UI.StartForm1's Reset is a process's first use of the settings this string
-                // default reads "" afterwards (Windows keeps "100").
-                Settings.Default.defaultValues = "100";
                 UI.Click(form.addMenu, form.newLineMenu, "addMenu_DropDownItemClicked", form);
                 Assert.Empty(Settings.Default.softwareList);
                 string name = Assert.Single(Settings.Default.windowList.Cast<string>()).Split(',')[0];
