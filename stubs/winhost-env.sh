@@ -1,7 +1,7 @@
 # Stand-in for Windows' environment, for running easyinvert under Mono:
 # creates the HKCU registry keys every Windows has (in Mono's registry files),
-# makes kernel32.dll imports reach libwinhost.so, puts the stand-in Magnifier
-# (magnify) on PATH and exports MONO_IOMAP=all.
+# makes kernel32.dll imports and Windows Forms' Xlib calls reach libwinhost.so,
+# puts the stand-in Magnifier (magnify) on PATH and exports MONO_IOMAP=all.
 #
 # Usage (bash):  source stubs/winhost-env.sh <folder of the built exe>
 #           or:  WINHOST_BIN=<folder> source stubs/winhost-env.sh
@@ -42,6 +42,18 @@ EOF
     elif ! grep -q 'i:kernel32.dll' "$cfg"; then
         sed -i "s|</configuration>|$map\n</configuration>|" "$cfg"
     fi
+
+    # Windows Forms calls Xlib through "libX11", which its own dll.config maps
+    # to libX11.so.6; a per-assembly file under MONO_CFG_DIR is read after it.
+    # So a copy of the system's config folder (links) gets that file, and the
+    # calls reach libwinhost.so, which runs the foreground hook's events in
+    # XPending and passes every other Xlib call on to libX11 (see winhost.c).
+    local etc="$HOME/.mono/etc/mono"
+    mkdir -p "$etc/assemblies/System.Windows.Forms"
+    for f in /etc/mono/*; do ln -sfn "$f" "$etc/"; done
+    printf '<configuration>\n\t<dllmap dll="libX11" target="%s/libwinhost.so"/>\n</configuration>\n' "$bin" \
+        > "$etc/assemblies/System.Windows.Forms/System.Windows.Forms.config"
+    export MONO_CFG_DIR="$HOME/.mono/etc"
 
     case ":$PATH:" in *":$bin:"*) ;; *) export PATH="$bin:$PATH" ;; esac
     export MONO_IOMAP=all

@@ -4,13 +4,16 @@
  * Windows are X windows (the handle is the X window id), processes are /proc
  * entries, and the screen colour effect is only printed on stderr.
  * Hotkeys and the focus/title hook work on X connections and threads of
- * their own; the hook's callback runs on a short-lived thread, not the UI's.
+ * their own; the hook's callback runs on the thread that set it, from its
+ * message loop's XPending (see there).
  */
+#define _GNU_SOURCE
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
 #include <X11/Xutil.h>
 #include <X11/keysym.h>
 #include <X11/extensions/XRes.h>
+#include <dlfcn.h>
 #include <pthread.h>
 #include <poll.h>
 #include <stdio.h>
@@ -467,6 +470,11 @@ int UnregisterHotKey(HWND hwnd, int id)
 
 /* ---- user32: focus and title events ------------------------------------ */
 
+/* A hook's events wait here for the thread that set it, as on Windows, where
+ * an out-of-context hook's callback runs in that thread's message loop. */
+typedef struct { unsigned ev; HWND hwnd; unsigned pid, ms; } Event;
+#define QUEUE 64
+
 typedef struct {
     Display *d;
     unsigned min, max, pid, flags;
@@ -474,8 +482,13 @@ typedef struct {
     volatile int stop;
     Window fg;        /* foreground top-level last seen */
     char *title;      /* and its title */
+    pthread_t owner;  /* the thread that set the hook */
+    Event q[QUEUE];   /* queued events, oldest at head; the oldest give way */
+    int head, n;
 } Hook;
 static Hook *hooks[16];
+static Window wake;               /* an InputOnly window of the owner's connection */
+static __thread int owns_hook, in_callback;
 
 static unsigned ms_now(void)
 {
@@ -484,28 +497,63 @@ static unsigned ms_now(void)
     return (unsigned)(t.tv_sec * 1000 + t.tv_nsec / 1000000);
 }
 
-/* The callback runs on a short-lived thread of its own: a thread that has
- * called managed code stays attached to Mono, which waits for it to end
- * before the program can exit, so the hook's thread must never call it. */
-typedef struct { Hook *k; unsigned ev; HWND hwnd; unsigned pid; } Call;
-
-static void *call_thread(void *arg)
-{
-    Call *c = arg;
-    c->k->cb(c->k, c->ev, c->hwnd, 0 /* OBJID_WINDOW */, 0 /* CHILDID_SELF */, c->pid, ms_now());
-    return NULL;
-}
-
+/* Queues the event for the owner and wakes its message loop with a
+ * ClientMessage to the wake window (Mono drops events for windows that are
+ * not its own), sent through the hook's own connection. */
 static void fire(Hook *k, unsigned ev, Window top)
 {
     if (ev < k->min || ev > k->max || !top) return;
     unsigned pid = pid_of(k->d, top);
     if ((k->pid && pid != k->pid) || ((k->flags & WINEVENT_SKIPOWNPROCESS) && pid == (unsigned)getpid()))
         return;
-    Call c = { k, ev, handle_of(k->d, top), pid };
-    pthread_t t;
-    if (!k->stop && !pthread_create(&t, NULL, call_thread, &c))
-        pthread_join(t, NULL);    /* one at a time, in order */
+    pthread_mutex_lock(&lock);
+    if (k->n == QUEUE) { k->head = (k->head + 1) % QUEUE; k->n--; }
+    k->q[(k->head + k->n++) % QUEUE] = (Event){ ev, handle_of(k->d, top), pid, ms_now() };
+    Window w = wake;
+    pthread_mutex_unlock(&lock);
+    if (!w) return;
+    XEvent e = { 0 };
+    e.xclient.type = ClientMessage;
+    e.xclient.window = w;
+    e.xclient.message_type = XInternAtom(k->d, "WINHOST_WAKE", False);
+    e.xclient.format = 32;
+    XSendEvent(k->d, w, False, NoEventMask, &e);
+    XFlush(k->d);
+}
+
+/* Mono's Windows Forms calls Xlib through "libX11", which winhost-env.sh maps
+ * to this library, and its message loop calls XPending at every turn.  On a
+ * thread that set a hook, the queued events are run here first, one at a
+ * time, outside the lock; then the real XPending answers. */
+int XPending(Display *d)
+{
+    static int (*real)(Display *);
+    if (!real) real = (int (*)(Display *))dlsym(RTLD_NEXT, "XPending");
+    while (owns_hook && !in_callback) {
+        Hook *k = NULL;
+        Event e;
+        WinEventProc cb = NULL;
+        pthread_mutex_lock(&lock);
+        if (!wake) {
+            XSetWindowAttributes a = { 0 };
+            wake = XCreateWindow(d, DefaultRootWindow(d), 0, 0, 1, 1, 0, 0, InputOnly, CopyFromParent, 0, &a);
+            XFlush(d);
+        }
+        for (int i = 0; i < 16 && !k; i++)
+            if (hooks[i] && hooks[i]->n && pthread_equal(hooks[i]->owner, pthread_self())) {
+                k = hooks[i];
+                cb = k->cb;
+                e = k->q[k->head];
+                k->head = (k->head + 1) % QUEUE;
+                k->n--;
+            }
+        pthread_mutex_unlock(&lock);
+        if (!k) break;
+        in_callback = 1;
+        cb(k, e.ev, e.hwnd, 0 /* OBJID_WINDOW */, 0 /* CHILDID_SELF */, e.pid, e.ms);
+        in_callback = 0;
+    }
+    return real(d);
 }
 
 /* Focus changes come as FocusOut on the watched top-level or as
@@ -547,7 +595,9 @@ void *SetWinEventHook(unsigned eventMin, unsigned eventMax, void *hmod, WinEvent
     Display *d = cb ? open_dpy() : NULL;
     if (!d) return NULL;
     Hook *k = malloc(sizeof *k);
-    *k = (Hook){ d, eventMin, eventMax, idProcess, dwFlags, cb, 0, 0, NULL };
+    *k = (Hook){ .d = d, .min = eventMin, .max = eventMax, .pid = idProcess, .flags = dwFlags,
+                 .cb = cb, .owner = pthread_self() };
+    owns_hook = 1;
     /* the state now is the baseline: only later changes are reported */
     k->fg = foreground(k->d);
     k->title = k->fg ? title_of(k->d, k->fg) : strdup("");

@@ -39,9 +39,13 @@ namespace easyinvert.Tests
                 Settings.Default.softwareList = Rules("{me},1,0,0,0,5");
                 Settings.Default.windowList = Rules("tB rule,1,0,0,0,3");
 
+                // The default filter delay, through the stand-in's hook: its events must come to
+                // this thread's message loop, where the delay's timer runs.
+                Settings.Default.eventDrivenDelay = (int)DelayEnum.Ms100;
                 AutoMode(form, form.windowAutoMenu);
-                Assert.Equal(Filter(WinToolsFilterTypeEnum.Sepia), Foreground(form, "tB rule").Last());
-                Assert.Equal(UI.Identity, Foreground(form, "tB other").Last());
+                Assert.Equal(Filter(WinToolsFilterTypeEnum.Sepia), Foreground(form, "tB rule", throughHook: true).Last());
+                Assert.Equal(UI.Identity, Foreground(form, "tB other", throughHook: true).Last());
+                Settings.Default.eventDrivenDelay = (int)DelayEnum.Disabled;
 
                 AutoMode(form, form.softwareAutoMenu);
                 Assert.Equal(Filter(WinToolsFilterTypeEnum.WinTools1), Foreground(form, "tB other").Last());
@@ -154,9 +158,10 @@ namespace easyinvert.Tests
             UI.Call(form, "iconCtxMenuStrip_ItemClicked", form.iconCtxMenuStrip, new ToolStripItemClickedEventArgs(item));
         }
 
-        // Shows a window, gives it the X input focus (the stand-in's foreground), waits past the
-        // hooks' 250 ms poll, then reports the change on this thread as the hook would.
-        static float[][] Foreground(Form1 form, string title, bool fullScreen = false)
+        // Shows a window, gives it the X input focus (the stand-in's foreground) and pumps past the
+        // hook's 250 ms poll. Through the hook, the matrices printed meanwhile are returned; else
+        // the change is then reported on this thread by hand.
+        static float[][] Foreground(Form1 form, string title, bool fullScreen = false, bool throughHook = false)
         {
             Form window = new Form { Text = title, StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(40, 40, 300, 200) };
             if (fullScreen)
@@ -166,11 +171,14 @@ namespace easyinvert.Tests
             }
             window.Show();
             UI.Pump();
-            using (Process focus = Process.Start(new ProcessStartInfo("xdotool", "windowfocus --sync " + window.Handle) { UseShellExecute = false }))
-                Assert.True(focus.WaitForExit(10000) && focus.ExitCode == 0);
-            for (int i = 0; i < 5; i++)
-                UI.Pump();
-            return UI.ScreenEffects(() => UI.Call(form, "WinEventProc", IntPtr.Zero, 3u, window.Handle, 0, 0, 0u, 0u));
+            float[][] effects = UI.ScreenEffects(() =>
+            {
+                using (Process focus = Process.Start(new ProcessStartInfo("xdotool", "windowfocus --sync " + window.Handle) { UseShellExecute = false }))
+                    Assert.True(focus.WaitForExit(10000) && focus.ExitCode == 0);
+                for (int i = 0; i < 10; i++)
+                    UI.Pump();
+            });
+            return throughHook ? effects : UI.ScreenEffects(() => UI.Call(form, "WinEventProc", IntPtr.Zero, 3u, window.Handle, 0, 0, 0u, 0u));
         }
     }
 }
