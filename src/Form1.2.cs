@@ -469,6 +469,7 @@ namespace easyinvert
                         {
                             backForm.FormBorderStyle = FormBorderStyle.None;
                             backForm.WindowState = FormWindowState.Normal;
+                            backForm.StartPosition = FormStartPosition.Manual;
                             backForm.Location = SystemInformation.VirtualScreen.Location;
                             backForm.Size = SystemInformation.VirtualScreen.Size;
                         }

@@ -76,13 +76,13 @@ namespace easyinvert
             try
             {
                 initOk = true;
-                if (autostart)
-                    Hide();
-
                 Opacity = 1;
-                // This recreates the window handle, so the hotkey is registered after it.
+                // This recreates the window handle, and under Mono shows it, so the hotkey is
+                // registered and an autostart hides after it.
                 ShowInTaskbar = true;
                 hotkeyInit(hotheyInitEnum.RegisterHotKey);
+                if (autostart)
+                    Hide();
             }
             catch (Exception exception)
             {
@@ -137,6 +137,9 @@ namespace easyinvert
             noneCtxMenu.Tag = closeBackFormEnum.None;
             clickToCloseCtxMenu.Tag = closeBackFormEnum.Click;
             doubleClickToCloseCtxMenu.Tag = closeBackFormEnum.DoubleClick;
+
+            // Mono lays a ToolStripTextBox out 1 pixel wide: the designed width is kept.
+            tbSearch.TextBox.MinimumSize = new Size(multiplier, 0);
 
             // A drop-down opens only when it has items, so the copies are filled once here.
             copyMenu(autoModeMenu, autoModeCtxMenu);

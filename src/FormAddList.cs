@@ -74,6 +74,8 @@ namespace easyinvert
         {
             this.listType = listType;
             InitializeComponent();
+            // Mono lays a ToolStripTextBox out 1 pixel wide: the designed width is kept.
+            tbSearch.TextBox.MinimumSize = new Size(100, 0);
         }
 
         private delegate bool EnumWindowsProc(IntPtr hWnd, int lParam);

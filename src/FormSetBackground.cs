@@ -597,7 +597,7 @@ namespace easyinvert
             trackBarG.Value = (int)backPanelStruct.Color.G;
             trackBarB.Value = (int)backPanelStruct.Color.B;
             // ImageNumber indexes radioButtonList, so it must be 0 to 7.
-            radioButtonList[backPanelStruct.ImageNumber].Select();
+            radioButtonList[backPanelStruct.ImageNumber].Checked = true;
             cbInvert.Checked = backPanelStruct.ImageInvert;
             initOk = true;
             loadSelectedFilter();

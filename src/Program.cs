@@ -24,7 +24,11 @@ namespace easyinvert
             }
 
             ClassKey.checkActivated();
-            Application.Run(new Form1(args.Contains("autostart")));
+            Form1 form = new Form1(args.Contains("autostart"));
+            Application.Run(form);
+            // Mono's NotifyIcon does not join the form's components: the tray icon is removed
+            // here, while the X connection is open, not by its finalizer after it has closed.
+            form.notifyIcon1.Dispose();
         }
     }
 }

@@ -69,8 +69,9 @@ namespace easyinvert
             else
             {
                 renderer = new ToolStripProfessionalRenderer();
-                toolStrip.ResetBackColor();
-                toolStrip.ResetForeColor();
+                // Under Mono, ResetBackColor / ResetForeColor keep a colour set on a ToolStrip.
+                toolStrip.BackColor = SystemColors.Control;
+                toolStrip.ForeColor = SystemColors.ControlText;
             }
 
             toolStrip.Renderer = renderer;
@@ -226,8 +227,8 @@ namespace easyinvert
                 }
                 else
                 {
-                    dropDownItem.DropDown.ResetBackColor();
-                    dropDownItem.DropDown.ResetForeColor();
+                    dropDownItem.DropDown.BackColor = SystemColors.Control;
+                    dropDownItem.DropDown.ForeColor = SystemColors.ControlText;
                 }
 
                 setMenuItems(dropDownItem.DropDownItems, renderer, dark);

@@ -81,6 +81,16 @@ namespace easyinvert.Tests
                     UI.Call(editor, "saveMenu_Click", UI.Get(editor, "saveMenu"), EventArgs.Empty);
                 });
                 UI.Click(form.editorMenu, form.backgroundThemeMenu, "editorMenu_DropDownItemClicked", form);
+                // Reopened, another image and Restore tick the saved image again, so a second save keeps it.
+                UI.OnDialog<FormSetBackground>(editor =>
+                {
+                    if (normalView)
+                        UI.Call(editor, "normalBackgroundMenu_Click", UI.Get(editor, "normalBackgroundMenu"), EventArgs.Empty);
+                    ((RadioButton)UI.Get(editor, "rb2")).PerformClick();
+                    UI.Call(editor, "restoreMenu_Click", UI.Get(editor, "restoreMenu"), EventArgs.Empty);
+                    UI.Call(editor, "saveMenu_Click", UI.Get(editor, "saveMenu"), EventArgs.Empty);
+                });
+                UI.Click(form.editorMenu, form.backgroundThemeMenu, "editorMenu_DropDownItemClicked", form);
 
                 BackPanelStruct theme = Form1.getBackPanelStruct(Settings.Default.backPanelAppearanceData[index]);
                 Assert.Equal(Color.FromArgb(12, 34, 56), theme.Color);

@@ -69,6 +69,7 @@ namespace easyinvert.Tests
             UI.WithForm1(form =>
             {
                 Color light = form.BackColor;
+                Color lightStrip = form.menuStrip1.BackColor;
                 UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
                 Settings.Default.Reload();
                 Assert.True(Settings.Default.darkTheme);
@@ -79,6 +80,7 @@ namespace easyinvert.Tests
                 UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
                 Assert.False(Settings.Default.darkTheme);
                 Assert.Equal(light, form.BackColor);
+                Assert.Equal(lightStrip, form.menuStrip1.BackColor);
             });
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -9,11 +10,18 @@ namespace easyinvert.Tests
 {
     public class StartTests
     {
-        [Fact]
-        public void FirstStartOpensMainWindowInsideTrial()
+        // The X window's own state, through the stand-in, as FormAddList asks it.
+        [DllImport("user32.dll")]
+        static extern bool IsWindowVisible(IntPtr hWnd);
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FirstStartOpensMainWindowInsideTrial(bool autostart)
         {
             Form1 form = null;
-            Thread start = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
+            bool trayIconRemoved = false;
+            Thread start = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { autostart ? new[] { "autostart" } : new string[0] }));
             start.SetApartmentState(ApartmentState.STA);
             start.IsBackground = true;
             start.Start();
@@ -29,12 +37,16 @@ namespace easyinvert.Tests
             Assert.InRange(ClassKey.keyStruct.remainingDays, 30, 31);
             form.Invoke((Action)(() =>
             {
-                Assert.True(form.Visible);
+                // An autostart shows only the tray icon.
+                Assert.Equal(!autostart, form.Visible);
+                Assert.Equal(!autostart, IsWindowVisible(form.Handle));
                 Assert.NotNull(form.notifyIcon1.Icon);
+                form.notifyIcon1.Disposed += (s, e) => trayIconRemoved = true;
                 UI.Set(form, "exitCtxMenuClicked", true);
                 form.Close();
             }));
             Assert.True(start.Join(TimeSpan.FromSeconds(20)));
+            Assert.True(trayIconRemoved);
         }
     }
 }
