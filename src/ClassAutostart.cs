@@ -20,7 +20,7 @@ namespace easyinvert
             bool value = false;
             // OpenSubKey returns null if the Run key is missing, and the next line would then
             // throw.
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            using RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
 
             object o = rk.GetValue(Application.ProductName);
             if (o != null)
@@ -45,7 +45,7 @@ namespace easyinvert
         /// </summary>
         public static void setAutostartRegistry(bool isAutostart)
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            using RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
 
             if (isAutostart)
                 rk.SetValue(Application.ProductName, path);

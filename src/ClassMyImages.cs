@@ -69,7 +69,8 @@ namespace easyinvert
             {
                 Bitmap bitmap = new Bitmap(image);
                 using (Graphics graphics = Graphics.FromImage((Image)bitmap))
-                    graphics.DrawRectangle(new Pen(color), 0, 0, image.Width - 1, image.Height - 1);
+                using (Pen pen = new Pen(color))
+                    graphics.DrawRectangle(pen, 0, 0, image.Width - 1, image.Height - 1);
 
                 return bitmap;
             }
@@ -163,7 +164,7 @@ namespace easyinvert
                                 new float[] {0, 0, 0, 1, 0},
                                 new float[] {r, gr, b, 0, 1}
                     });
-                var attributes = new ImageAttributes();
+                using var attributes = new ImageAttributes();
                 attributes.SetColorMatrix(colorMatrix);
                 g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
             }

@@ -236,7 +236,8 @@ namespace easyinvert
 
             try
             {
-                regOpenKey = Registry.CurrentUser.OpenSubKey(keyNamePersonalize) != null;
+                using (RegistryKey personalize = Registry.CurrentUser.OpenSubKey(keyNamePersonalize))
+                    regOpenKey = personalize != null;
             }
             catch
             {
@@ -901,7 +902,7 @@ namespace easyinvert
                     return;
 
                 XmlWriterSettings settings = new XmlWriterSettings { Indent = true, IndentChars = "    " };
-                XmlWriter writer = XmlWriter.Create(fileDialog.FileName, settings);
+                using XmlWriter writer = XmlWriter.Create(fileDialog.FileName, settings);
 
                 writer.WriteStartDocument();
                 writer.WriteComment(Application.CompanyName);

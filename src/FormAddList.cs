@@ -356,7 +356,9 @@ namespace easyinvert
                 string sPath = Form1.getPath(proc).ToLower();
 
                 // Scaled to 18x18 to sit inside the 30 px icon column.
-                imageCell1.Value = new Bitmap(Icon.ExtractAssociatedIcon(sPath).ToBitmap(), 18, 18);
+                using (Icon icon = Icon.ExtractAssociatedIcon(sPath))
+                using (Bitmap fullSize = icon.ToBitmap())
+                    imageCell1.Value = new Bitmap(fullSize, 18, 18);
 
                 FileVersionInfo FileVersionInfo = FileVersionInfo.GetVersionInfo(sPath);
                 if(string.IsNullOrWhiteSpace(FileVersionInfo.FileDescription)){

@@ -100,11 +100,11 @@ namespace easyinvert
             {
                 rb10.Select();
                 // Setting the index raises SelectedIndexChanged, which loads that filter. If the
-                // saved index is out of range, the throw is swallowed and the identity values are
-                // not loaded.
+                // saved index is out of range, the throw is caught and the identity is loaded
+                // instead, so every up-down gets its base value.
                 toolStripComboBox1.SelectedIndex = savedSettings.winToolsFilterType;
             }
-            catch { }
+            catch { loadSelectedFilter(); }
         }
 
         //======================================================================================
@@ -462,7 +462,7 @@ namespace easyinvert
             ColorMatrix colorMatrix = new ColorMatrix(colorArray);
 
             // preparation for filter
-            ImageAttributes attributes = new ImageAttributes();
+            using ImageAttributes attributes = new ImageAttributes();
             attributes.SetColorMatrix(colorMatrix);
 
             Image img = pbOriginal.BackgroundImage;
@@ -488,6 +488,7 @@ namespace easyinvert
             }
             
             // display on form
+            pbModified.BackgroundImage?.Dispose();
             pbModified.BackgroundImage = bitmap_or;
         }
 
@@ -608,7 +609,7 @@ namespace easyinvert
             Bitmap bm = new Bitmap(PanelArray[0, 0].Width, PanelArray[0, 0].Height);
             using (Graphics gr = Graphics.FromImage(bm))
             {
-                Pen p = new Pen(Color.Gray, 4);
+                using Pen p = new Pen(Color.Gray, 4);
                 gr.DrawRectangle(p, 5, 5, bm.Width-10, bm.Height - 10);
             }
             
@@ -618,6 +619,8 @@ namespace easyinvert
                 for (int col = 0; col < matrixColumnCount; col++)
                 {
                     Panel p = PanelArray[row, col];
+                    // Selected panels share the previous marker, so it is disposed once per panel.
+                    p.BackgroundImage?.Dispose();
 
                     if((bool)p.Tag)
                     {

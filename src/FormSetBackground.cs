@@ -227,6 +227,7 @@ namespace easyinvert
                 int b = (n & 0x04) / 4;
                 Color color = Color.FromArgb(r * maxValue, g * maxValue, b * maxValue);
                 normalPictureBoxes[n].Tag = color;
+                normalPictureBoxes[n].BackgroundImage?.Dispose();
                 normalPictureBoxes[n].BackgroundImage = getBackgroundImage(color);
             }
         }
@@ -237,7 +238,7 @@ namespace easyinvert
         /// </summary>
         private Bitmap getBackgroundImage(Color color)
         {
-            Bitmap bitmap = new Bitmap(10, 10);
+            using Bitmap bitmap = new Bitmap(10, 10);
 
             using (Graphics gfx = Graphics.FromImage(bitmap))
             {
@@ -269,6 +270,7 @@ namespace easyinvert
 
                 Color color = Color.FromArgb(r, g, b);
                 randomPictureBoxes[n].Tag = color;
+                randomPictureBoxes[n].BackgroundImage?.Dispose();
                 randomPictureBoxes[n].BackgroundImage = getBackgroundImage(color);
             }
         }
@@ -397,7 +399,7 @@ namespace easyinvert
 
             // An off-screen PictureBox composes the back colour and the optional image, and
             // DrawToBitmap turns the result into a bitmap that can be drawn on.
-            PictureBox pictureBox = new PictureBox();
+            using PictureBox pictureBox = new PictureBox();
             pictureBox.Size = pbMain.Size;
             pictureBox.BackColor = Color.FromArgb(trackBarR.Value, trackBarG.Value, trackBarB.Value);
 
@@ -425,7 +427,7 @@ namespace easyinvert
                 }
             }
 
-            Bitmap bitmap = new Bitmap(pictureBox.Width, pictureBox.Height);
+            using Bitmap bitmap = new Bitmap(pictureBox.Width, pictureBox.Height);
             pictureBox.DrawToBitmap(bitmap, pictureBox.Bounds);
 
             // lastTestImage is set from the image menu tags 0 to 3 and indexes testImages.
@@ -463,6 +465,7 @@ namespace easyinvert
                               0, 0, bitmap.Width, bitmap.Height,
                               GraphicsUnit.Pixel, attributes);
             }
+            pbMain.Image?.Dispose();
             pbMain.Image = bitmapNew;
         }
 

@@ -434,7 +434,10 @@ namespace easyinvert
             }
 
             savedSettings.hotkeyEnable = cbHotkeyEnable.Checked;
-            savedSettings.hotkeyCode = (int)comboHotkey.SelectedItem;
+            // With no item selected (typed text, or a stored code outside the list), hotkeyCode
+            // keeps its previous value.
+            if (comboHotkey.SelectedItem != null)
+                savedSettings.hotkeyCode = (int)comboHotkey.SelectedItem;
 
             int mod = 0;
             foreach (CheckBox item in hotkeyCheckBoxList)
@@ -505,7 +508,7 @@ namespace easyinvert
         public static bool areYouSure(string question, Form ownerForm = null)
         {
             bool yes = false;
-            FormMessage areYouSureMessage = new FormMessage(LangClass.getTextFromDict("Areyousure"), question, true, ownerForm);
+            using FormMessage areYouSureMessage = new FormMessage(LangClass.getTextFromDict("Areyousure"), question, true, ownerForm);
             areYouSureMessage.ShowDialog(ownerForm);
             if (areYouSureMessage.DialogResult == DialogResult.Yes)
             {

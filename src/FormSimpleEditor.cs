@@ -240,7 +240,7 @@ namespace easyinvert {
 
             //Procesamiento de bitmap
             ColorMatrix newColorMatrix = new ColorMatrix(colorArray);
-            ImageAttributes imgAttributes = new ImageAttributes();
+            using ImageAttributes imgAttributes = new ImageAttributes();
 
             imgAttributes.SetColorMatrix(newColorMatrix);
 
@@ -261,6 +261,9 @@ namespace easyinvert {
                 thisGraphics.DrawImage(originalImage, points, rect, GraphicsUnit.Pixel, imgAttributes);
             }
 
+            // The preview may still be the original itself, shown when the first render failed.
+            if (pbModified.BackgroundImage != originalImage)
+                pbModified.BackgroundImage?.Dispose();
             pbModified.BackgroundImage = bmp;
 
             //Al final, la text label

@@ -70,18 +70,24 @@ namespace easyinvert.Tests
         }
 
         // defaultValues: enabled, full screen only, match type; a bad value loads as "100".
+        // A stored hotkey outside the key list is kept by Save.
         [Theory]
-        [InlineData("013", "013")]
-        [InlineData("1", "100")]
-        public void DefaultsForNewRowsLoadAndSave(string stored, string saved)
+        [InlineData("013", "013", Keys.B)]
+        [InlineData("1", "100", Keys.D0)]
+        public void DefaultsForNewRowsLoadAndSave(string stored, string saved, Keys hotkey)
         {
             UI.Run(() =>
             {
                 Settings.Default.Reset();
                 Settings.Default.defaultValues = stored;
-                UI.OnDialog<FormSettings>(f => UI.Call(f, "tabSave_Enter", f, EventArgs.Empty));
+                Settings.Default.hotkeyCode = (int)hotkey;
+                // A failed save shows its error and leaves the dialog open: both are closed.
+                UI.OnDialog<FormMessage>(m => m.Close());
+                UI.OnDialog<FormSettings>(f => { UI.Call(f, "tabSave_Enter", f, EventArgs.Empty); f.Close(); });
                 Assert.Equal(DialogResult.OK, new FormSettings().ShowDialog());
                 Assert.Equal(saved, Settings.Default.defaultValues);
+                Settings.Default.Reload();
+                Assert.Equal((int)hotkey, Settings.Default.hotkeyCode);
             });
         }
 
