@@ -619,7 +619,7 @@ namespace easyinvert
                 for (int col = 0; col < matrixColumnCount; col++)
                 {
                     Panel p = PanelArray[row, col];
-                    // Selected panels share the previous marker, so it is disposed once per panel.
+                    // Selected panels share the previous marker; disposing it again does nothing.
                     p.BackgroundImage?.Dispose();
 
                     if((bool)p.Tag)
