@@ -98,9 +98,9 @@ namespace easyinvert
                 autoModeCtxMenu.Enabled = !blockAutoMode;
                 pauseAutoModeCtxMenu.Visible = !blockAutoMode && savedSettings.autoMode != (int)AutoModeEnum.Disable;
                 resumeAutoModeCtxMenu.Visible = blockAutoMode;
-                bool isMagnifierBool = isMagnifier();
-                startMagnifierCtxMenu.Visible = !isMagnifierBool;
-                stopMagnifierCtxMenu.Visible = isMagnifierBool;
+                bool magnifierRunning = isMagnifier();
+                startMagnifierCtxMenu.Visible = !magnifierRunning;
+                stopMagnifierCtxMenu.Visible = magnifierRunning;
                 hotkeyInfoCtxMenu.Visible = Application.OpenForms["FormMessage"] == null;
                 autoModeCtxMenu.Text = autoModeMenu.Text;
                 showCtxMenu.Text = LangClass.getTextFromDict("Show");
@@ -188,10 +188,10 @@ namespace easyinvert
         private void showHotkeyInfo()
         {
             StringBuilder sb = new StringBuilder();
-            string mg = FormSettings.keyNames[(int)GlobalHotkeyEnum.magnifier];
-            string wd = FormSettings.keyNames[(int)GlobalHotkeyEnum.calvodexdark];
-            string al = FormSettings.keyNames[(int)GlobalHotkeyEnum.almightyswitch];
-            string wt = FormSettings.keyNames[(int)GlobalHotkeyEnum.wintoolfilter];
+            string magnifierKey = FormSettings.keyNames[(int)GlobalHotkeyEnum.magnifier];
+            string calvodexdarkKey = FormSettings.keyNames[(int)GlobalHotkeyEnum.calvodexdark];
+            string almightyswitchKey = FormSettings.keyNames[(int)GlobalHotkeyEnum.almightyswitch];
+            string wintoolfilterKey = FormSettings.keyNames[(int)GlobalHotkeyEnum.wintoolfilter];
 
             sb.Append(Environment.NewLine);
 
@@ -216,13 +216,13 @@ namespace easyinvert
             sb.Append(Environment.NewLine);
 
 
-            sb.Append(al);
+            sb.Append(almightyswitchKey);
             sb.Append(plus);
             sb.Append(LangClass.getTextFromDict("IconLeftClick"));
             sb.Append(" = ");
             sb.AppendLine(LangClass.getTextFromDict("AutoModePauseResume"));
 
-            sb.Append(wt);
+            sb.Append(wintoolfilterKey);
             sb.Append(plus);
             sb.Append(LangClass.getTextFromDict("IconLeftClick"));
             sb.Append(" = ");
@@ -232,34 +232,34 @@ namespace easyinvert
             sb.Append(" = ");
             sb.AppendLine(LangClass.getTextFromDict("FilterOnOff"));
 
-            bool regOpenKey = true;
+            bool hasPersonalizeKey = true;
 
             try
             {
                 using (RegistryKey personalize = Registry.CurrentUser.OpenSubKey(keyNamePersonalize))
-                    regOpenKey = personalize != null;
+                    hasPersonalizeKey = personalize != null;
             }
             catch
             {
-                regOpenKey = true;
+                hasPersonalizeKey = true;
             }
 
-            if (regOpenKey)
+            if (hasPersonalizeKey)
             {
                 sb.Append(Environment.NewLine);
                 sb.AppendLine(LangClass.getTextFromDict("WindowsDarkMode"));
 
-                sb.Append(wd);
+                sb.Append(calvodexdarkKey);
                 sb.Append(plus);
-                sb.Append(wt);
+                sb.Append(wintoolfilterKey);
                 sb.Append(plus);
                 sb.Append(LangClass.getTextFromDict("IconLeftClick"));
                 sb.Append(" = ");
                 sb.AppendLine(LangClass.getTextFromDict("AppsSystem"));
 
-                sb.Append(wd);
+                sb.Append(calvodexdarkKey);
                 sb.Append(plus);
-                sb.Append(al);
+                sb.Append(almightyswitchKey);
                 sb.Append(plus);
                 sb.Append(LangClass.getTextFromDict("IconLeftClick"));
                 sb.Append(" = ");
@@ -267,27 +267,27 @@ namespace easyinvert
             }
 
             sb.Append(Environment.NewLine);
-            sb.Append(wd);
+            sb.Append(calvodexdarkKey);
             sb.Append(plus);
             sb.Append(LangClass.getTextFromDict("IconLeftClick"));
             sb.Append(" = ");
             sb.AppendLine(LangClass.getTextFromDict("MagnifierOnOff"));
 
-            sb.Append(mg);
+            sb.Append(magnifierKey);
             sb.Append(plus);
             sb.Append("Plus");
             sb.Append(" = ");
             sb.AppendLine(LangClass.getTextFromDict("StartMagnifier"));
 
-            sb.Append(mg);
+            sb.Append(magnifierKey);
             sb.Append(plus);
             sb.Append("ESC");
             sb.Append(" = ");
             sb.AppendLine(LangClass.getTextFromDict("StopMagnifier"));
 
-            sb.Append(mg);
+            sb.Append(magnifierKey);
             sb.Append(plus);
-            sb.Append(wd);
+            sb.Append(calvodexdarkKey);
             sb.Append(plus);
             sb.Append("M");
             sb.Append(" = ");
@@ -382,8 +382,8 @@ namespace easyinvert
 
                 if (blockAutoMode || savedSettings.autoMode == (int)AutoModeEnum.Disable)
                 {
-                    Icon = disabledlIcon;
-                    notifyIcon1.Icon = disabledlIcon;
+                    Icon = disabledIcon;
+                    notifyIcon1.Icon = disabledIcon;
                 }
 
                 if (!savedSettings.iconTooltip)
@@ -498,7 +498,7 @@ namespace easyinvert
                     backForm.WindowState = FormWindowState.Maximized;
                 }
 
-                setColorbackForm();
+                setColorBackForm();
                 SetForegroundWindow(backForm.Handle);
                 SetForegroundWindow(hActiveWin);
             }
@@ -553,12 +553,12 @@ namespace easyinvert
 
         private void closeBackFormIfExist()
         {
-            Form formBack = Application.OpenForms[backFormName];
+            Form backForm = Application.OpenForms[backFormName];
 
-            if (formBack == null)
+            if (backForm == null)
                 return;
 
-            formBack.Close();
+            backForm.Close();
         }
 
         private void BtnCloseBackForm_Click(object sender, EventArgs e)
@@ -572,7 +572,7 @@ namespace easyinvert
             }
         }
 
-        private void setColorbackForm()
+        private void setColorBackForm()
         {
             try
             {
@@ -600,9 +600,9 @@ namespace easyinvert
                 if (backInfo.ImageNumber > 0)
                 {
                     if (backInfo.ImageInvert)
-                        backForm.BackgroundImage = invertBackImages[(int)backInfo.ImageNumber - 1];
+                        backForm.BackgroundImage = invertBackImages[backInfo.ImageNumber - 1];
                     else
-                        backForm.BackgroundImage = normalBackImages[(int)backInfo.ImageNumber - 1];
+                        backForm.BackgroundImage = normalBackImages[backInfo.ImageNumber - 1];
                 }
                 else
                 {

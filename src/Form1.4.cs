@@ -17,9 +17,7 @@ namespace easyinvert
     {
         #region Declarations
 
-        #region AutoMode
-    
-        public static int indexDataName = 0;
+        public static int indexDataName = (int)DataEnum.Name;
         /// <summary>
         /// This refers to the shared Settings.Default instance, so changes made through it are the
         /// ones that get saved.
@@ -62,12 +60,12 @@ namespace easyinvert
         ToolStripMenuItem defaultCtxMenuItem = new ToolStripMenuItem();
         ToolStripMenuItem bottomFilterMenu = new ToolStripMenuItem();
         Button btnCloseBackForm = new Button();
-        Icon disabledlIcon;
+        Icon disabledIcon;
         List<string> filterShortInfo = new List<string>();
         List<Image> filterCtxMenuImages = new List<Image>();
 
         const string plus = " + ";
-        const int multiplier = 200;
+        const int minTextWidth = 200;
         const int nMaxCount = 256;
         /// <summary>
         /// Milliseconds for each DelayEnum value; Disabled (0) reacts at once.
@@ -76,8 +74,8 @@ namespace easyinvert
         const uint EVENT_SYSTEM_FOREGROUND = 0x0003;
         const uint EVENT_OBJECT_NAMECHANGE = 0x800C;
         uint[] hookWinEvents = new uint[] { EVENT_SYSTEM_FOREGROUND, EVENT_OBJECT_NAMECHANGE };
-        WinEventDelegate dele = null;
-        IntPtr m_hhook = IntPtr.Zero;
+        WinEventDelegate winEventDelegate = null;
+        IntPtr winEventHook = IntPtr.Zero;
         const int WM_HOTKEY = 0x0312;
         const int hotkeyId = 1;
 
@@ -239,7 +237,7 @@ namespace easyinvert
             Click,
             DoubleClick
         }
-        enum hotheyInitEnum
+        enum hotkeyInitEnum
         {
             RegisterHotKey,
             UnregisterHotKey
@@ -282,8 +280,6 @@ namespace easyinvert
         static extern bool MagSetFullscreenColorEffect(float[] pEffect);
 
         #endregion
-
-        #endregion AutoMode
 
         #endregion
 

@@ -620,8 +620,8 @@ namespace easyinvert
             othersMenu.Name = "othersMenu";
             othersMenu.Size = new System.Drawing.Size(72, 29);
             othersMenu.Text = "Others";
-            othersMenu.DropDownOpening += viewMenu_DropDownOpening;
-            othersMenu.DropDownItemClicked += viewMenu_DropDownItemClicked;
+            othersMenu.DropDownOpening += othersMenu_DropDownOpening;
+            othersMenu.DropDownItemClicked += othersMenu_DropDownItemClicked;
             // 
             // darkThemeMenu
             // 
@@ -714,7 +714,7 @@ namespace easyinvert
             // 
             tbSearch.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
             tbSearch.Name = "tbSearch";
-            tbSearch.Size = new System.Drawing.Size(multiplier, 29);
+            tbSearch.Size = new System.Drawing.Size(minTextWidth, 29);
             tbSearch.TextChanged += tbSearch_TextChanged;
             // 
             // aboutMenu

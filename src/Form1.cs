@@ -37,7 +37,7 @@ namespace easyinvert
                 initFilters();
                 initDataGridView1();
                 processMissingImage = ClassMyImages.getCross(Color.Gray);
-                disabledlIcon = Icon.FromHandle(((Bitmap)ClassMyImages.getCircle(Color.Gray)).GetHicon());
+                disabledIcon = Icon.FromHandle(((Bitmap)ClassMyImages.getCircle(Color.Gray)).GetHicon());
                 LangClass.languageChangedInit();
                 LangClass.currentLanguageOut(this);
                 setTheme();
@@ -80,7 +80,7 @@ namespace easyinvert
                 // This recreates the window handle, and under Mono shows it, so the hotkey is
                 // registered and an autostart hides after it.
                 ShowInTaskbar = true;
-                hotkeyInit(hotheyInitEnum.RegisterHotKey);
+                hotkeyInit(hotkeyInitEnum.RegisterHotKey);
                 if (autostart)
                     Hide();
             }
@@ -139,7 +139,7 @@ namespace easyinvert
             doubleClickToCloseCtxMenu.Tag = closeBackFormEnum.DoubleClick;
 
             // Mono lays a ToolStripTextBox out 1 pixel wide: the designed width is kept.
-            tbSearch.TextBox.MinimumSize = new Size(multiplier, 0);
+            tbSearch.TextBox.MinimumSize = new Size(minTextWidth, 0);
 
             // A drop-down opens only when it has items, so the copies are filled once here.
             copyMenu(autoModeMenu, autoModeCtxMenu);
@@ -158,13 +158,13 @@ namespace easyinvert
         }
 
         /// <summary>
-        /// The status-strip buttons run the menu handlers of the same jobs.
+        /// The status-strip buttons run the handlers of the menu items that do the same thing.
         /// </summary>
         private void statusStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
-                ToolStripItem viewItem = null;
+                ToolStripItem othersItem = null;
 
                 if (e.ClickedItem == toolStripAdd)
                     addMenu_DropDownItemClicked(addMenu, new ToolStripItemClickedEventArgs(newLineMenu));
@@ -173,18 +173,18 @@ namespace easyinvert
                 else if (e.ClickedItem == toolStripShowBackground)
                     onBackground();
                 else if (e.ClickedItem == toolStripLoadSample)
-                    viewItem = importSampleDataMenu;
+                    othersItem = importSampleDataMenu;
                 else if (e.ClickedItem == toolStripSettings)
-                    viewItem = settingsMenu;
+                    othersItem = settingsMenu;
                 else if (e.ClickedItem == toolStripClassicFont)
-                    viewItem = classicFontMenu;
+                    othersItem = classicFontMenu;
                 else if (e.ClickedItem == toolStripDarkLight)
-                    viewItem = darkThemeMenu;
+                    othersItem = darkThemeMenu;
                 else if (e.ClickedItem == toolStripHide)
-                    viewItem = hideMenu;
+                    othersItem = hideMenu;
 
-                if (viewItem != null)
-                    viewMenu_DropDownItemClicked(othersMenu, new ToolStripItemClickedEventArgs(viewItem));
+                if (othersItem != null)
+                    othersMenu_DropDownItemClicked(othersMenu, new ToolStripItemClickedEventArgs(othersItem));
             }
             catch (Exception exception)
             {
@@ -198,13 +198,13 @@ namespace easyinvert
         /// the column order created in initDataGridView1. Fewer fields than the highest index used
         /// throws IndexOutOfRangeException, and a non-numeric filter type throws FormatException.
         /// </summary>
-        private DataGridViewRow buildRow(string name)
+        private DataGridViewRow buildRow(string rule)
         {
             DataGridViewRow row = new DataGridViewRow();
             row.Height = 26;
             // A comma inside a name would shift every field that follows, which is why names are
             // passed through changeSeparator before they are stored.
-            string[] data = name.Split(',');
+            string[] data = rule.Split(',');
             // The first column is the selection checkbox. It always starts unticked and is never
             // saved.
             DataGridViewImageCell imageCell = new DataGridViewImageCell() { Tag = false };
@@ -251,8 +251,7 @@ namespace easyinvert
             try
             {
                 //less flickering when data changing
-                Type dgvType = typeof(DataGridView);
-                PropertyInfo pi = dgvType.GetProperty("DoubleBuffered",
+                PropertyInfo pi = typeof(DataGridView).GetProperty("DoubleBuffered",
                     BindingFlags.Instance | BindingFlags.NonPublic);
                 pi.SetValue(dataGridView1, true, null);
             }
@@ -305,7 +304,7 @@ namespace easyinvert
             DataGridViewTextBoxColumn detailTextColumn = new DataGridViewTextBoxColumn();
             detailTextColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             detailTextColumn.Resizable = DataGridViewTriState.True;
-            detailTextColumn.MinimumWidth = multiplier;
+            detailTextColumn.MinimumWidth = minTextWidth;
             detailTextColumn.ReadOnly = true;
             detailTextColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridView1.Columns.Add(detailTextColumn);
@@ -319,11 +318,11 @@ namespace easyinvert
         /// </summary>
         private void startAutoProfile()
         {
-            dele = WinEventProc;
+            winEventDelegate = WinEventProc;
             // The hook covers the whole range from the smallest to the largest event in
             // hookWinEvents, so events in between also arrive. WinEventProc filters them out again
             // with Contains.
-            m_hhook = SetWinEventHook(hookWinEvents.Min(), hookWinEvents.Max(), IntPtr.Zero, dele, 0, 0, 0);
+            winEventHook = SetWinEventHook(hookWinEvents.Min(), hookWinEvents.Max(), IntPtr.Zero, winEventDelegate, 0, 0, 0);
         }
         public void WinEventProc(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread,
             uint dwmsEventTime)
@@ -446,13 +445,13 @@ namespace easyinvert
         private bool detectWindow(ExcludeEnum exclude = ExcludeEnum.No)
         {
             if (currentForeIntPtr == IntPtr.Zero) currentForeIntPtr = GetForegroundWindow();
-            StringBuilder windowText = new StringBuilder(nMaxCount);
+            StringBuilder titleBuffer = new StringBuilder(nMaxCount);
             string detectedWindowTitle = "";
             // A zero return means no title or an error. The title then stays empty and the method
             // returns false.
-            if (GetWindowText(currentForeIntPtr, windowText, nMaxCount) > 0)
+            if (GetWindowText(currentForeIntPtr, titleBuffer, nMaxCount) > 0)
             {
-                detectedWindowTitle = windowText.ToString();
+                detectedWindowTitle = titleBuffer.ToString();
             }
             string[] currentSavedData = getCurrentSavedData(savedSettings.windowList, detectedWindowTitle, DataTypeEnum.Window, exclude);
 
@@ -605,8 +604,8 @@ namespace easyinvert
                 }
                 winToolsFilterOff();
                 setColorFiltering(HotkeyEnabledKey, 1);
-                UnregisterHotKey(this.Handle, 1);
-                UnhookWinEvent(m_hhook);
+                UnregisterHotKey(this.Handle, hotkeyId);
+                UnhookWinEvent(winEventHook);
             }
             catch
             {
@@ -668,14 +667,14 @@ namespace easyinvert
                     list.Add(Path.GetFileNameWithoutExtension(Path.GetRandomFileName()));
                 }
 
-                foreach (var file in list)
+                foreach (var name in list)
                 {
 
                     string defaultValues = savedSettings.defaultValues;
                     // Builds a rule in the stored field order. Header type comes from the default
                     // text property, exclude is always 0, and the filter type is -1. Each default
                     // is one character taken from the defaultValues string.
-                    collection.Add(changeSeparator(file) + "," + defaultValues[FormSettings.indexEnabled] + "," + defaultValues[FormSettings.indexFullScreenOnly] + "," + defaultValues[FormSettings.indexTextProperty] + ",0,-1");
+                    collection.Add(changeSeparator(name) + "," + defaultValues[FormSettings.indexEnabled] + "," + defaultValues[FormSettings.indexFullScreenOnly] + "," + defaultValues[FormSettings.indexTextProperty] + ",0,-1");
                 }
 
                 savedSettings.Save();
@@ -687,7 +686,7 @@ namespace easyinvert
             }
         }
 
-        private void viewMenu_DropDownOpening(object sender, EventArgs e)
+        private void othersMenu_DropDownOpening(object sender, EventArgs e)
         {
             try
             {
@@ -701,11 +700,11 @@ namespace easyinvert
 
         }
 
-        private void viewMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void othersMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // The current block state is saved so the finally block can restore it once the
             // settings dialog closes.
-            bool temp = blockAutoMode;
+            bool savedBlockAutoMode = blockAutoMode;
             try
             {
                 closeRootMenu(e.ClickedItem);
@@ -744,8 +743,8 @@ namespace easyinvert
                     {
                         // The hotkey is unregistered before being registered again, because
                         // registering an id that is still registered would fail.
-                        hotkeyInit(hotheyInitEnum.UnregisterHotKey);
-                        hotkeyInit(hotheyInitEnum.RegisterHotKey);
+                        hotkeyInit(hotkeyInitEnum.UnregisterHotKey);
+                        hotkeyInit(hotkeyInitEnum.RegisterHotKey);
                     }
                 }
                 else if (e.ClickedItem == importSampleDataMenu)
@@ -764,7 +763,7 @@ namespace easyinvert
                 if (e.ClickedItem == settingsMenu)
                 {
                     notifyIcon1.ContextMenuStrip = iconCtxMenuStrip;
-                    blockAutoMode = temp;
+                    blockAutoMode = savedBlockAutoMode;
                     setCurrentIconText();
                 }
             }
@@ -789,8 +788,8 @@ namespace easyinvert
 
             foreach (ToolStripItem menu in languagesMenu.DropDownItems)
             {
-                // Separators and the custom entry have no int Tag, so they are skipped before the
-                // cast. The custom entry is the one with a null Tag.
+                // Separators and the translate entry have no int Tag, so they are skipped before the
+                // cast. The translate entry is the one with a null Tag.
                 if (menu is ToolStripSeparator || menu.Tag == null) continue;
                 try
                 {
@@ -874,18 +873,15 @@ namespace easyinvert
 
                 if (e.ColumnIndex == indexRowCheckBox)
                 {
-                    var tagValue = (bool)cell.Tag;
-                    cell.Tag = (!tagValue);
+                    cell.Tag = !(bool)cell.Tag;
                 }
                 else if (e.ColumnIndex == indexRowEnable)
                 {
-                    var tagValue = (bool)cell.Tag;
-                    cell.Tag = (!tagValue);
+                    cell.Tag = !(bool)cell.Tag;
                 }
                 else if (e.ColumnIndex == indexRowFullScreenOnly)
                 {
-                    var tagValue = (bool)cell.Tag;
-                    cell.Tag = (!tagValue);
+                    cell.Tag = !(bool)cell.Tag;
                 }
                 else if (e.ColumnIndex == indexRowHeaderNameType)
                 {
@@ -893,7 +889,7 @@ namespace easyinvert
                     // to match buildRow.
                     var tagValue = Convert.ToInt32(cell.Tag);
                     tagValue++;
-                    if (tagValue > 3)
+                    if (tagValue > (int)HeaderNameEnum.EndWith)
                     {
                         tagValue = 0;
                     }
@@ -901,8 +897,7 @@ namespace easyinvert
                 }
                 else if (e.ColumnIndex == indexRowExclude)
                 {
-                    var tagValue = (bool)cell.Tag;
-                    cell.Tag = (!tagValue);
+                    cell.Tag = !(bool)cell.Tag;
                 }
 
 
@@ -980,25 +975,25 @@ namespace easyinvert
             {
                 try
                 {
-                    StringBuilder temp = new StringBuilder();
+                    StringBuilder sb = new StringBuilder();
                     var v = row.Cells[indexRowName].Value;
                     string nameV = "";
                     if (v != null) nameV = v.ToString();
-                    temp.Append(nameV);
-                    temp.Append(",");
+                    sb.Append(nameV);
+                    sb.Append(",");
                     var bv = (bool)row.Cells[indexRowEnable].Tag;
-                    temp.Append(bv ? "1" : "0");
-                    temp.Append(",");
+                    sb.Append(bv ? "1" : "0");
+                    sb.Append(",");
                     bv = (bool)row.Cells[indexRowFullScreenOnly].Tag;
-                    temp.Append(bv ? "1" : "0");
-                    temp.Append(",");
-                    temp.Append(row.Cells[indexRowHeaderNameType].Tag);
-                    temp.Append(",");
+                    sb.Append(bv ? "1" : "0");
+                    sb.Append(",");
+                    sb.Append(row.Cells[indexRowHeaderNameType].Tag);
+                    sb.Append(",");
                     bv = (bool)row.Cells[indexRowExclude].Tag;
-                    temp.Append(bv ? "1" : "0");
-                    temp.Append(",");
-                    temp.Append(row.Cells[indexRowFilterType].Tag);
-                    collection.Add(temp.ToString());
+                    sb.Append(bv ? "1" : "0");
+                    sb.Append(",");
+                    sb.Append(row.Cells[indexRowFilterType].Tag);
+                    collection.Add(sb.ToString());
                 }
                 catch
                 {
@@ -1037,8 +1032,7 @@ namespace easyinvert
                                 cell.Tag = false;
                                 break;
                             case SelectEnum.Invert:
-                                var tagValue = (bool)cell.Tag;
-                                cell.Tag = (!tagValue);
+                                cell.Tag = !(bool)cell.Tag;
                                 break;
                             case SelectEnum.Enabled:
                                 cell.Tag = (bool)row.Cells[indexRowEnable].Tag;
@@ -1140,9 +1134,9 @@ namespace easyinvert
             try
             {
                 if (!(clickedItem is ToolStripMenuItem)) return;
-                ToolStripMenuItem tagMenuItem = (ToolStripMenuItem)clickedItem;
-                if (tagMenuItem.HasDropDownItems) return;
-                ToolStripItem rootMenu = tagMenuItem;
+                ToolStripMenuItem menuItem = (ToolStripMenuItem)clickedItem;
+                if (menuItem.HasDropDownItems) return;
+                ToolStripItem rootMenu = menuItem;
 
                 while (rootMenu.OwnerItem != null)
                 {
@@ -1201,7 +1195,7 @@ namespace easyinvert
                 }
                 else if (ModifierKeys == (Keys.Control | Keys.Alt))
                 {
-                    //Ctrl-Alt-Left Mouse Button to toogle both Dark Mode
+                    //Ctrl-Alt-Left Mouse Button to toggle both Dark Mode
                     changeSystemDarkMode(DarkModeEnum.Both);
                 }
                 else if (ModifierKeys == Keys.Control)
@@ -1212,7 +1206,7 @@ namespace easyinvert
                 }
                 else if (ModifierKeys == Keys.Shift)
                 {
-                    //Shift-Left Mouse Button to toogle automode
+                    //Shift-Left Mouse Button to toggle automode
                     if (savedSettings.autoMode != (int)AutoModeEnum.Disable)
                     {
                         actionTick();
@@ -1440,9 +1434,9 @@ namespace easyinvert
         /// <summary>
         /// Registers or removes the background panel's hotkey (id 1) with the settings' keys.
         /// </summary>
-        private void hotkeyInit(hotheyInitEnum initEnum)
+        private void hotkeyInit(hotkeyInitEnum initEnum)
         {
-            if (initEnum == hotheyInitEnum.UnregisterHotKey)
+            if (initEnum == hotkeyInitEnum.UnregisterHotKey)
                 UnregisterHotKey(Handle, hotkeyId);
             else if (savedSettings.hotkeyEnable)
                 RegisterHotKey(Handle, hotkeyId, savedSettings.hotkeyModifiers, savedSettings.hotkeyCode);

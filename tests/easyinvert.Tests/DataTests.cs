@@ -70,14 +70,14 @@ namespace easyinvert.Tests
             {
                 Color light = form.BackColor;
                 Color lightStrip = form.menuStrip1.BackColor;
-                UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
+                UI.Click(form.othersMenu, form.darkThemeMenu, "othersMenu_DropDownItemClicked", form);
                 Settings.Default.Reload();
                 Assert.True(Settings.Default.darkTheme);
                 Assert.Equal(Color.FromArgb(32, 32, 32).ToArgb(), form.BackColor.ToArgb());
                 Assert.Equal(form.BackColor, form.dataGridView1.BackgroundColor);
                 Assert.Equal(form.BackColor, form.menuStrip1.BackColor);
 
-                UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
+                UI.Click(form.othersMenu, form.darkThemeMenu, "othersMenu_DropDownItemClicked", form);
                 Assert.False(Settings.Default.darkTheme);
                 Assert.Equal(light, form.BackColor);
                 Assert.Equal(lightStrip, form.menuStrip1.BackColor);

@@ -77,7 +77,7 @@ namespace easyinvert.Tests
             UI.WithForm1(form =>
             {
                 Color dark = Color.FromArgb(32, 32, 32);
-                UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
+                UI.Click(form.othersMenu, form.darkThemeMenu, "othersMenu_DropDownItemClicked", form);
                 Assert.True(Settings.Default.darkTheme);
                 Assert.Equal(dark, form.BackColor);
                 Assert.Equal(Color.White, form.ForeColor);
@@ -85,7 +85,7 @@ namespace easyinvert.Tests
                 using (FormMessage message = new FormMessage("", "", false, form))
                     Assert.Equal(dark, message.BackColor);
 
-                UI.Click(form.othersMenu, form.darkThemeMenu, "viewMenu_DropDownItemClicked", form);
+                UI.Click(form.othersMenu, form.darkThemeMenu, "othersMenu_DropDownItemClicked", form);
                 Assert.False(Settings.Default.darkTheme);
                 Assert.Equal(SystemColors.Control, form.BackColor);
                 Assert.Equal(SystemColors.Window, form.tbSearch.BackColor);

@@ -67,7 +67,7 @@ namespace easyinvert.Tests
             Run(false, new[] { "Notepad,1,0,0,0,-1", "mspaint,1,0,0,0,-1", "my notes,1,0,0,0,-1" }, form =>
             {
                 Assert.Equal("[3/0]", form.lbItemNumbers.Text);
-                Assert.Equal(UI.Get(form, "multiplier"), form.tbSearch.Width);
+                Assert.Equal(UI.Get(form, "minTextWidth"), form.tbSearch.Width);
 
                 form.tbSearch.Text = "NOTE";
                 Assert.Equal(new[] { true, false, true }, form.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => (bool)r.Cells[Tick].Tag));

@@ -26,7 +26,7 @@ namespace easyinvert.Tests
                     control<ComboBox>(f, "comboHotkey").SelectedItem = Keys.F7;
                     UI.Call(f, "tabSave_Enter", f, EventArgs.Empty);
                 });
-                UI.Click(form.othersMenu, form.settingsMenu, "viewMenu_DropDownItemClicked", form);
+                UI.Click(form.othersMenu, form.settingsMenu, "othersMenu_DropDownItemClicked", form);
                 // Form1 registered the new keys, so the host refuses them to anyone else.
                 hotkeyFree = (bool)UI.Call(typeof(Form1), "RegisterHotKey", IntPtr.Zero, 99, 7, (int)Keys.F7);
                 if (hotkeyFree)
