@@ -9,7 +9,7 @@ namespace easyinvert
         /// The Run value is the executable path followed by an "autostart" argument, and it is
         /// compared as an exact string.
         /// </summary>
-        static string path = $"{Application.ExecutablePath} autostart";
+        static string runCommand = $"{Application.ExecutablePath} autostart";
 
         /// <summary>
         /// Returns true only when the Run entry matches this executable's current path; an entry
@@ -25,7 +25,7 @@ namespace easyinvert
             object o = rk.GetValue(Application.ProductName);
             if (o != null)
             {
-                if (path == (string)o)
+                if (runCommand == (string)o)
                     value = true;
                 else
                 {
@@ -48,7 +48,7 @@ namespace easyinvert
             using RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
 
             if (isAutostart)
-                rk.SetValue(Application.ProductName, path);
+                rk.SetValue(Application.ProductName, runCommand);
             else
                 rk.DeleteValue(Application.ProductName, false);
         }

@@ -19,7 +19,7 @@ namespace easyinvert
             {
                 bitmap = new Bitmap(16, 16);
 
-                using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
                     graphics.SmoothingMode = SmoothingMode.AntiAlias;
                     using (Brush brush = new SolidBrush(color))
@@ -39,7 +39,7 @@ namespace easyinvert
             {
                 bitmap = new Bitmap(16, 16);
 
-                using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
                     using (Brush brush = new SolidBrush(color))
                     {
@@ -68,7 +68,7 @@ namespace easyinvert
             try
             {
                 Bitmap bitmap = new Bitmap(image);
-                using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                 using (Pen pen = new Pen(color))
                     graphics.DrawRectangle(pen, 0, 0, image.Width - 1, image.Height - 1);
 
@@ -85,7 +85,7 @@ namespace easyinvert
             {
                 bitmap = new Bitmap(16, 16);
 
-                using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
                     using (Brush brush = new SolidBrush(color))
                     {
@@ -109,7 +109,7 @@ namespace easyinvert
             {
                 bitmap = new Bitmap(16, 16);
 
-                using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
                     graphics.SmoothingMode = SmoothingMode.AntiAlias;
                     // Lines 4 pixels wide from 1 to 14 fill the icon corner to corner.
@@ -133,7 +133,7 @@ namespace easyinvert
             {
                 bitmap = new Bitmap(16, 16);
 
-                using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
                     graphics.Clear(color);
             }
             catch { bitmap = null; }
@@ -180,7 +180,7 @@ namespace easyinvert
             try
             {
                 Bitmap bitmap = new Bitmap(toolStripItem.Bounds.Width, toolStripItem.Bounds.Height);
-                using (Graphics gr = Graphics.FromImage((Image)bitmap))
+                using (Graphics gr = Graphics.FromImage(bitmap))
                     using (Brush brush = new SolidBrush(color))
                         gr.FillRectangle(brush, bitmap.Width - 10, 3, 6, bitmap.Height - 6);
 
@@ -198,7 +198,7 @@ namespace easyinvert
             try
             {
                 Bitmap bitmap = new Bitmap(toolStripItem.Bounds.Width, toolStripItem.Bounds.Height);
-                using (Graphics gr = Graphics.FromImage((Image)bitmap))
+                using (Graphics gr = Graphics.FromImage(bitmap))
                     using (Brush brush = new SolidBrush(color))
                         gr.FillRectangle(brush, 15, bitmap.Height - 2, bitmap.Width - 30, 2);
 

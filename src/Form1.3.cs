@@ -370,14 +370,14 @@ namespace easyinvert
                     // Stored values are hundredths. For example, -39 is written as " -0.39f" and
                     // 100 as "  1.00f".
                     float value = Convert.ToSingle(values[i * 5 + j]) / 100f;
-                    string valueLocal = value.ToString("n2", n);
+                    string valueText = value.ToString("n2", n);
 
                     // Non-negative values get an extra space so they line up with negative values
                     // in the columns.
                     if (0 <= value)
                         sb.Append(" ");
 
-                    sb.Append(valueLocal);
+                    sb.Append(valueText);
                     sb.Append("f");
 
                     if (j != 4)
@@ -512,30 +512,30 @@ namespace easyinvert
                 }
 
 
-                bool contains = false;
+                bool clipboardHasFilter = false;
 
                 try
                 {
-                    contains = Clipboard.ContainsText();
+                    clipboardHasFilter = Clipboard.ContainsText();
 
-                    if (contains)
+                    if (clipboardHasFilter)
                     {
                         // This is only a quick count of comma-separated parts to enable the load
                         // items. Every listed format has 21 to 25 parts. The full check happens in
                         // loadCustomFilterFromClipboard.
                         int parts = Clipboard.GetText().Split(",".ToCharArray()).Count();
-                        contains = 10 < parts && parts < 40;
+                        clipboardHasFilter = 10 < parts && parts < 40;
                     }
                 }
                 catch
                 {
-                    contains = false;
+                    clipboardHasFilter = false;
                 }
 
-                loadCustom1Menu.Enabled = contains;
-                loadCustom2Menu.Enabled = contains;
-                loadCustom3Menu.Enabled = contains;
-                loadCustom4Menu.Enabled = contains;
+                loadCustom1Menu.Enabled = clipboardHasFilter;
+                loadCustom2Menu.Enabled = clipboardHasFilter;
+                loadCustom3Menu.Enabled = clipboardHasFilter;
+                loadCustom4Menu.Enabled = clipboardHasFilter;
             }
             catch
             { }
@@ -543,16 +543,16 @@ namespace easyinvert
 
         bool loadCustomFilterFromClipboard(int number)
         {
-            bool succes = false;
+            bool success = false;
 
             if (!Clipboard.ContainsText())
-                return succes;
+                return success;
 
             // Accepts the three layouts listed below. The "f" suffix, angle brackets, braces and
             // line breaks all become commas, so every piece is a single value or blank. A "//
             // Custom N" header line from copyCustomFilter has no dot, fails Convert.ToSingle and
             // is skipped, so copied text loads back as it is.
-            string[] clpb = Clipboard.GetText().
+            string[] pieces = Clipboard.GetText().
                 Replace("f", "").
                 Replace("<", ",").
                 Replace(">", ",").
@@ -560,9 +560,9 @@ namespace easyinvert
                 Replace("}", ",").
                 Replace(Environment.NewLine, ",").Split(",".ToCharArray());
 
-            List<float> filters = new List<float>();
+            List<float> values = new List<float>();
 
-            foreach (string v in clpb)
+            foreach (string v in pieces)
             {
                 try
                 {
@@ -596,7 +596,7 @@ namespace easyinvert
 
                     // Pieces that do not parse are dropped without notice. Only the count check
                     // below catches them.
-                    filters.Add(Convert.ToSingle(s));
+                    values.Add(Convert.ToSingle(s));
                 }
                 catch
                 { }
@@ -612,7 +612,7 @@ namespace easyinvert
             float minValue = -200f;
             float maxValue = 200f;
 
-            foreach (float f in filters)
+            foreach (float f in values)
             {
                 if (f < minValue || f > maxValue)
                 {
@@ -623,7 +623,7 @@ namespace easyinvert
 
             // A 5x5 matrix needs exactly 25 values. Anything else shows the format help and leaves
             // the stored filter unchanged.
-            if ((filters.Count != 25) | error == true)
+            if ((values.Count != 25) | error == true)
             {
                 var clpbText = new StringBuilder();
 
@@ -681,12 +681,12 @@ namespace easyinvert
                     { }
                 }
 
-                return succes;
+                return success;
             }
 
             StringBuilder final = new StringBuilder();
 
-            foreach (float f in filters)
+            foreach (float f in values)
             {
                 if (final.Length != 0)
                     final.Append(",");
@@ -700,8 +700,8 @@ namespace easyinvert
             savedSettings.Save();
 
             loadCustomFilter(number);
-            succes = true;
-            return succes;
+            success = true;
+            return success;
         }
 
         void filterCtxMenuStrip_Opening(object sender, CancelEventArgs e)
@@ -750,7 +750,7 @@ namespace easyinvert
                             ToolStripMenuItem newItem = new ToolStripMenuItem();
                             newItem.Text = it.Text;
 
-                            int itTag = (int)((WinToolsFilterTypeEnum)it.Tag);
+                            int itTag = (int)it.Tag;
 
                             if (itTag >= customOffset)
                                 newItem.Text = LangClass.getTextFromDict("CustomMenu") + " " + (itTag - customOffset + 1).ToString();
@@ -764,7 +764,7 @@ namespace easyinvert
 
                         if (it is ToolStripSeparator)
                         {
-                            currentChar = (char)(((ushort)currentChar) + 1);
+                            currentChar = (char)(currentChar + 1);
                             addToolStripLabel(currentChar);
                         }
 
