@@ -148,7 +148,7 @@ namespace easyinvert
                 toolStripComboBox1.Items.Add(item);
             }
 
-            // init test iamge
+            // init test image
             try
             {
                 // An out-of-range saved index throws here and falls back to the default image
@@ -297,7 +297,7 @@ namespace easyinvert
                 initOk = true;
 
                 refreshImage();
-                _enableMultiIncrease();
+                enableMultiIncrease();
             }
             catch (Exception ex)
             {
@@ -339,7 +339,7 @@ namespace easyinvert
                         up.Increment = upDownIncrement;
                     }
 
-                    _enableMultiIncrease();
+                    enableMultiIncrease();
                 }
             }
             catch
@@ -466,30 +466,30 @@ namespace easyinvert
             attributes.SetColorMatrix(colorMatrix);
 
             Image img = pbOriginal.BackgroundImage;
-            Point[] pointsArray_or =
+            Point[] points =
             {
                 new Point(0, 0),
                 new Point(img.Width, 0),
                 new Point(0, img.Height)
             };
 
-            Rectangle rectangle_or = new Rectangle(0, 0, 
+            Rectangle rect = new Rectangle(0, 0, 
                 img.Width, img.Height);
-            Bitmap bitmap_or = new Bitmap(img.Width, img.Height);
+            Bitmap bmp = new Bitmap(img.Width, img.Height);
 
             // apply filter
-            using (Graphics graph_modified = Graphics.FromImage(bitmap_or))
+            using (Graphics g = Graphics.FromImage(bmp))
             {
                 // The three points give the upper-left, upper-right and lower-left corners of the
                 // destination. Together they make an unrotated copy of the same size as the
                 // source, with the colour matrix applied.
-                graph_modified.DrawImage(img, pointsArray_or,
-                    rectangle_or, GraphicsUnit.Pixel, attributes);
+                g.DrawImage(img, points,
+                    rect, GraphicsUnit.Pixel, attributes);
             }
             
             // display on form
             pbModified.BackgroundImage?.Dispose();
-            pbModified.BackgroundImage = bitmap_or;
+            pbModified.BackgroundImage = bmp;
         }
 
         //======================================================================================
@@ -500,11 +500,11 @@ namespace easyinvert
             //* variables 
             //============
 
-            // for selection button position
+            // for the up-down position in its panel
             UpDownsArray = new NumericUpDown[matrixRowCount, matrixColumnCount];
             PanelArray = new Panel[matrixRowCount, matrixColumnCount];
             Size size = new Size(60, 26);
-            Point btnSelectionPoint = new Point(0, 0);
+            Point upDownLocation = new Point(0, 0);
 
             // font for updown
             Font font = Theme.getFont(this);
@@ -540,7 +540,7 @@ namespace easyinvert
                     upd.Margin = new Padding(0);
                     upd.Minimum = (decimal)minValueFloat;
                     upd.Maximum = (decimal)maxValueFloat;
-                    upd.Increment = 0.1m;
+                    upd.Increment = upDownDefaultIncrement;
                     upd.DecimalPlaces = 2;
                     // Text entry is blocked, so values change only through the arrows, the step
                     // buttons and the menus, and each change stays within Minimum..Maximum.
@@ -551,19 +551,19 @@ namespace easyinvert
                     pan.Controls.Add(upd);
                     UpDownsArray[row, col] = upd;
 
-                    // selected button position
-                    if (btnSelectionPoint.X == 0)
+                    // up-down position in its panel
+                    if (upDownLocation.X == 0)
                     {
                         // This offset is computed once, from the first panel at creation time, and
                         // reused to centre every up-down. It is computed again only while the
                         // result's X is 0.
-                        btnSelectionPoint = new Point(
+                        upDownLocation = new Point(
                             (int)((pan.Width - upd.Width) * 0.5),
                             (int)((pan.Height - upd.Height) * 0.5));
                     }
 
                     // position of upDown
-                    upd.Location = btnSelectionPoint;
+                    upd.Location = upDownLocation;
                 }
             }
         }
@@ -633,12 +633,12 @@ namespace easyinvert
                 }
             }
 
-            _enableMultiIncrease();
+            enableMultiIncrease();
         }
 
         //======================================================================================
 
-        private void _enableMultiIncrease()
+        private void enableMultiIncrease()
         {
             // determine selected numeric updowns
             List<decimal> selected = new List<decimal>();
@@ -684,7 +684,7 @@ namespace easyinvert
                 }
 
                 refreshImage();
-                _enableMultiIncrease();
+                enableMultiIncrease();
             }
             catch (Exception ex)
             {
@@ -776,8 +776,7 @@ namespace easyinvert
                     int idx = toolStripComboBox1.SelectedIndex;
                     // The combo items were added in the order of Form1.filterNameList, so
                     // SelectedIndex is used directly as an index into Form1.winToolsFilterList.
-                    var fil = Form1.winToolsFilterList[idx];
-                    loadFilter(fil);
+                    loadFilter(Form1.winToolsFilterList[idx]);
                 }
             }
             catch (Exception ex)
@@ -816,7 +815,7 @@ namespace easyinvert
             initOk = true;
 
             refreshImage();
-            _enableMultiIncrease();
+            enableMultiIncrease();
         }
 
         //======================================================================================
@@ -851,25 +850,24 @@ namespace easyinvert
             {
                 // Custom slot n (Tag 0 to 3) sits at index 9 + n in Form1.filterNameList. The slot
                 // equal to the active filter type in settings gets a green background.
-                int startIndex = 9;
+                int startIndex = (int)WinToolsFilterTypeEnum.CustomMenu;
 
-                foreach (var item in saveMenu.DropDownItems)
+                foreach (ToolStripItem item in saveMenu.DropDownItems)
                 {
                     try
                     {
-                        int idx = (int)((ToolStripItem)item).Tag;
-                        string name = Form1.filterNameList[startIndex+idx];
-                        ((ToolStripItem)item).Text = name;
+                        int idx = (int)item.Tag;
+                        item.Text = Form1.filterNameList[startIndex+idx];
 
                         if (startIndex + idx == savedSettings.winToolsFilterType)
                         {
-                            ((ToolStripItem)item).BackgroundImage =
+                            item.BackgroundImage =
                                 ClassMyImages.menuBackImage(
-                                    (ToolStripItem) item, Color.Green);
+                                    item, Color.Green);
                         }
                         else
                         {
-                            ((ToolStripItem)item).BackgroundImage = null;
+                            item.BackgroundImage = null;
                         }
                     }
                     catch
@@ -1021,7 +1019,7 @@ namespace easyinvert
 
         //======================================================================================
 
-        decimal copyItem;
+        decimal copiedValue;
 
         private void selectedMenu_DropDownOpening(object sender, EventArgs e)
         {
@@ -1029,9 +1027,9 @@ namespace easyinvert
             {
                 // update menu
                 pasteSelectedMenu.Text = LangClass.getTextFromDict("Paste") + 
-                    " [" + copyItem.ToString(n2Format) + "]";
+                    " [" + copiedValue.ToString(n2Format) + "]";
 
-                pasteSelectedMenu.Tag = copyItem;
+                pasteSelectedMenu.Tag = copiedValue;
 
                 // count available results
                 int count = 0;
@@ -1044,9 +1042,9 @@ namespace easyinvert
                 }
 
                 // enable/disable menu items
-                foreach (var item in selectedMenu.DropDownItems)
+                foreach (ToolStripItem item in selectedMenu.DropDownItems)
                 {
-                    ((ToolStripItem)item).Enabled = count > 0;
+                    item.Enabled = count > 0;
                 }
 
                 // a special case
@@ -1147,7 +1145,7 @@ namespace easyinvert
 
                 initOk = true;
                 refreshImage();
-                _enableMultiIncrease();
+                enableMultiIncrease();
             }
             catch (Exception ex)
             {
@@ -1165,7 +1163,7 @@ namespace easyinvert
         {
             try
             {
-                // get NumerUpDown
+                // get NumericUpDown
                 Panel pn = (Panel)
                     (sender as ContextMenuStrip).Tag;
                 // The panel comes from the Tag that Panel_MouseClick sets before calling Show. If
@@ -1189,7 +1187,7 @@ namespace easyinvert
 
                 // paste item
                 pasteCtxMenu.Text = LangClass.getTextFromDict("Paste") +
-                    " [" + copyItem.ToString(n2Format) + "]";
+                    " [" + copiedValue.ToString(n2Format) + "]";
                 pasteCtxMenu.Tag = upd;
 
                 // reset item
@@ -1211,15 +1209,15 @@ namespace easyinvert
             {
                 if (e.ClickedItem == this.copyCtxMenu)
                 {
-                    copyItem = (decimal)e.ClickedItem.Tag;
+                    copiedValue = (decimal)e.ClickedItem.Tag;
                 }
                 else if (e.ClickedItem == this.pasteCtxMenu)
                 {
                     NumericUpDown upd = 
                         e.ClickedItem.Tag as NumericUpDown;
 
-                    // copyItem starts at 0, so pasting before any Copy sets the cell to 0.00.
-                    upd.Value = copyItem;
+                    // copiedValue starts at 0, so pasting before any Copy sets the cell to 0.00.
+                    upd.Value = copiedValue;
                 }
                 else if (e.ClickedItem == this.restoreCtxMenu)
                 {

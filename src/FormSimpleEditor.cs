@@ -22,7 +22,7 @@ namespace easyinvert {
         private static Properties.Settings savedSettings = Properties.Settings.Default;
         private Image[] testImages = { Properties.Resources.testimage1, Properties.Resources.testimage2, Properties.Resources.testimage3, Properties.Resources.testimage4 };
 
-        //Controles
+        //Controls
         private Button btnCancel = new Button();
 
         public FormSimpleEditor() {
@@ -170,16 +170,15 @@ namespace easyinvert {
         }
 
         /// <summary>
-        /// Base interna para los cálculos de control. 
-        /// En caso ninguna de las opciones de ordenamiento sea checked, los canales
-        /// no se intercambian.
+        /// Builds the colour matrix from the controls and redraws the preview. When none of the
+        /// channel order options is checked, the channels are not swapped.
         /// </summary>
         private void refreshImage() {
             // Until Shown sets initOk, rendering is skipped. Otherwise setDefault would render
             // once for each slider and option it sets during Load.
             if(!initOk) { return; }
 
-            //Matriz colores, inicialización.
+            //Colour matrix, initialised to the identity.
             colorArray = new float[][] {
                 new float[] { 1, 0, 0, 0, 0 },
                 new float[] { 0, 1, 0, 0, 0 },
@@ -188,38 +187,38 @@ namespace easyinvert {
                 new float[] { 0, 0, 0, 0, 1 }
             };
 
-            //Lectura de controladores
+            //Read the sliders
             colorArray[0][0] = trackBarR.Value / multiplierFloat;
             colorArray[1][1] = trackBarG.Value / multiplierFloat;
             colorArray[2][2] = trackBarB.Value / multiplierFloat;
 
-            //Matriz de colores, cambiar orden de canales
-            float tempCalcOne = 0.0f;
-            float tempCalcTwo = 0.0f;
+            //Colour matrix, channel order
+            float firstScale = 0.0f;
+            float secondScale = 0.0f;
             // An off-diagonal entry routes one input to another output. With GRB, [0][1] sends red
             // input to green output at the red slider's scale, and [1][0] sends green input to red
             // output.
             if(rbGRB.Checked == true) {
-                tempCalcOne = colorArray[indexRed][indexRed];
-                tempCalcTwo = colorArray[indexGreen][indexGreen];
+                firstScale = colorArray[indexRed][indexRed];
+                secondScale = colorArray[indexGreen][indexGreen];
                 colorArray[indexRed][indexRed] = 0.0f;
                 colorArray[indexGreen][indexGreen] = 0.0f;
-                colorArray[indexRed][indexGreen] = tempCalcOne;
-                colorArray[indexGreen][indexRed] = tempCalcTwo;
+                colorArray[indexRed][indexGreen] = firstScale;
+                colorArray[indexGreen][indexRed] = secondScale;
             } else if(rbRBG.Checked == true) {
-                tempCalcOne = colorArray[indexGreen][indexGreen];
-                tempCalcTwo = colorArray[indexBlue][indexBlue];
+                firstScale = colorArray[indexGreen][indexGreen];
+                secondScale = colorArray[indexBlue][indexBlue];
                 colorArray[indexGreen][indexGreen] = 0.0f;
                 colorArray[indexBlue][indexBlue] = 0.0f;
-                colorArray[indexGreen][indexBlue] = tempCalcOne;
-                colorArray[indexBlue][indexGreen] = tempCalcTwo;
+                colorArray[indexGreen][indexBlue] = firstScale;
+                colorArray[indexBlue][indexGreen] = secondScale;
             } else if(rbBGR.Checked == true) {
-                tempCalcOne = colorArray[indexRed][indexRed];
-                tempCalcTwo = colorArray[indexBlue][indexBlue];
+                firstScale = colorArray[indexRed][indexRed];
+                secondScale = colorArray[indexBlue][indexBlue];
                 colorArray[indexRed][indexRed] = 0.0f;
                 colorArray[indexBlue][indexBlue] = 0.0f;
-                colorArray[indexRed][indexBlue] = tempCalcOne;
-                colorArray[indexBlue][indexRed] = tempCalcTwo;
+                colorArray[indexRed][indexBlue] = firstScale;
+                colorArray[indexBlue][indexRed] = secondScale;
             }
 
             //Inverted
@@ -238,7 +237,7 @@ namespace easyinvert {
             }
 
 
-            //Procesamiento de bitmap
+            //Bitmap processing
             ColorMatrix newColorMatrix = new ColorMatrix(colorArray);
             using ImageAttributes imgAttributes = new ImageAttributes();
 
@@ -266,7 +265,7 @@ namespace easyinvert {
                 pbModified.BackgroundImage?.Dispose();
             pbModified.BackgroundImage = bmp;
 
-            //Al final, la text label
+            //Finally, the text labels
             lbR.Text = "R    " + (trackBarR.Value / multiplierFloat).ToString("N2");
             lbG.Text = "G    " + (trackBarG.Value / multiplierFloat).ToString("N2");
             lbB.Text = "B    " + (trackBarB.Value / multiplierFloat).ToString("N2");
@@ -304,17 +303,17 @@ namespace easyinvert {
             try {
                 // The custom slots occupy filterNameList positions 9 to 12, which is 9 plus the
                 // item tags 0 to 3.
-                int currentFilterIndex = 9;
+                int customOffset = (int)WinToolsFilterTypeEnum.CustomMenu;
                 foreach(ToolStripItem thisMenu in saveMenu.DropDownItems) {
                     try {
                         // An item without an int tag throws here and is skipped by the inner
                         // catch.
                         int indexTagValue = (int)thisMenu.Tag;
-                        thisMenu.Text = Form1.filterNameList[currentFilterIndex + indexTagValue];
+                        thisMenu.Text = Form1.filterNameList[customOffset + indexTagValue];
 
                         // The slot that matches the currently active filter type gets a green
                         // background.
-                        if(indexTagValue + currentFilterIndex == savedSettings.winToolsFilterType) {
+                        if(indexTagValue + customOffset == savedSettings.winToolsFilterType) {
                             thisMenu.BackgroundImage = ClassMyImages.menuBackImage(thisMenu, Color.Green);
                         } else {
                             thisMenu.BackgroundImage = null;
