@@ -13,7 +13,7 @@ namespace easyinvert
 {
     public class FormSettings : Form
     {
-        #region Variables Dlls
+        #region Variables
 
         public const int MOD_ALT = 0x1;
         public const int MOD_CONTROL = 0x2;
@@ -152,13 +152,13 @@ namespace easyinvert
                 ttResetUpgrade.SetToolTip(pbResetAll, resetText);
                 ttResetUpgrade.SetToolTip(pbUpgrade, upgradeText);
                 ttResetUpgrade.SetToolTip(pbOpen, openText);
-                var logoImg = Properties.Resources.help;
+                var helpImg = Properties.Resources.help;
                 // In the dark theme the help icon is recoloured to the form's ForeColor so it
                 // stays visible.
-                if (savedSettings.darkTheme) logoImg = ClassMyImages.ChangeToColor((Bitmap)logoImg, ForeColor);
-                pbResetAll.BackgroundImage = logoImg;
-                pbUpgrade.BackgroundImage = logoImg;
-                pbOpen.BackgroundImage = logoImg;
+                if (savedSettings.darkTheme) helpImg = ClassMyImages.ChangeToColor(helpImg, ForeColor);
+                pbResetAll.BackgroundImage = helpImg;
+                pbUpgrade.BackgroundImage = helpImg;
+                pbOpen.BackgroundImage = helpImg;
             }
             catch
             {
@@ -202,8 +202,8 @@ namespace easyinvert
                 // Any character other than '0' reads as true. A string shorter than three
                 // characters, or a non-digit mode, throws and falls back to the defaults in the
                 // catch.
-                cbEnabled.Checked = savedSettings.defaultValues[indexEnabled] == '0' ? false : true;
-                cbFullScreenOnly.Checked = savedSettings.defaultValues[indexFullScreenOnly] == '0' ? false : true;
+                cbEnabled.Checked = savedSettings.defaultValues[indexEnabled] != '0';
+                cbFullScreenOnly.Checked = savedSettings.defaultValues[indexFullScreenOnly] != '0';
                 int textProperty = Convert.ToInt32(savedSettings.defaultValues[indexTextProperty].ToString());
                 foreach (Control item in gbDefaults.Controls)
                 {
@@ -247,8 +247,8 @@ namespace easyinvert
                 comboHotkey.DropDownHeight = 200;
                 // The list holds Keys.A through Keys.Z (0x41..0x5A), then F1 through F12
                 // (0x70..0x7B).
-                for (int i = 0x41; i <= 0x5A; i++) comboHotkey.Items.Add((Keys)i);
-                for (int i = 0; i < 12; i++) comboHotkey.Items.Add((Keys)(0x70 + i));
+                for (int i = (int)Keys.A; i <= (int)Keys.Z; i++) comboHotkey.Items.Add((Keys)i);
+                for (int i = 0; i < 12; i++) comboHotkey.Items.Add(Keys.F1 + i);
 
                 comboHotkey.SelectedItem = (Keys)savedSettings.hotkeyCode;
                 HotkeyItem_CheckedChanged(null, null);
@@ -492,9 +492,9 @@ namespace easyinvert
             {
                 // This resolves the per-user config file. Only its folder is opened, through the
                 // shell.
-                string p = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
-                p = Path.GetDirectoryName(p);
-                Process.Start(p);
+                string path = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+                path = Path.GetDirectoryName(path);
+                Process.Start(path);
             }
             catch(Exception ex)
             {
@@ -507,14 +507,9 @@ namespace easyinvert
         /// </summary>
         public static bool areYouSure(string question, Form ownerForm = null)
         {
-            bool yes = false;
             using FormMessage areYouSureMessage = new FormMessage(LangClass.getTextFromDict("Areyousure"), question, true, ownerForm);
             areYouSureMessage.ShowDialog(ownerForm);
-            if (areYouSureMessage.DialogResult == DialogResult.Yes)
-            {
-                yes = true;
-            }
-            return yes;
+            return areYouSureMessage.DialogResult == DialogResult.Yes;
         }
 
         #endregion
