@@ -60,7 +60,7 @@ namespace easyinvert
         bool initOk = false;
         bool showHiddenItems;
         string windir = "";
-        string WindowsAppsdir = "";
+        string windowsAppsDir = "";
 
         /// <summary>
         /// This button is never added to Controls. It exists only to serve as the form's
@@ -137,7 +137,7 @@ namespace easyinvert
                 tbSearch.ForeColor = Color.Black;
             }
 
-            setdataGridViewTheme();
+            setDataGridViewTheme();
         }
 
         private void fontSettings()
@@ -176,8 +176,8 @@ namespace easyinvert
             windir = Environment.GetFolderPath(Environment.SpecialFolder.Windows).ToLower();
             // If the variable is not defined, ExpandEnvironmentVariables leaves the text
             // unchanged. The combined path then matches no process.
-            string PF = Environment.ExpandEnvironmentVariables("%ProgramW6432%");
-            WindowsAppsdir = System.IO.Path.Combine(PF, "WindowsApps").ToLower();
+            string programFilesDir = Environment.ExpandEnvironmentVariables("%ProgramW6432%");
+            windowsAppsDir = System.IO.Path.Combine(programFilesDir, "WindowsApps").ToLower();
 
             langInit();
             buildImages();
@@ -227,7 +227,7 @@ namespace easyinvert
                             case CheckEnum.All:
                                 // A non-null Tag on the checkbox cell means ticked. Only null
                                 // versus non-null is ever tested.
-                                cell.Tag = "cica";
+                                cell.Tag = "ticked";
                                 break;
                             case CheckEnum.None:
                                 cell.Tag = null;
@@ -235,7 +235,7 @@ namespace easyinvert
                             case CheckEnum.Invert:
                                 if (cell.Tag == null)
                                 {
-                                    cell.Tag = "cica";
+                                    cell.Tag = "ticked";
                                 }
                                 else
                                 {
@@ -279,10 +279,10 @@ namespace easyinvert
             {
                 try
                 {
-                    DataGridViewRow buildRow1 = buildRow(name);
-                    if (buildRow1 != null)
+                    DataGridViewRow row = buildRow(name);
+                    if (row != null)
                     {
-                        dataGridView1.Rows.Add(buildRow1);
+                        dataGridView1.Rows.Add(row);
                     }
                 }
                 catch { }
@@ -310,9 +310,9 @@ namespace easyinvert
             nameCell.Value = name;
             row.Cells.Add(nameCell);
 
-            DataGridViewImageCell imageCell1 = new DataGridViewImageCell();
-            imageCell1.Value = Form1.processMissingImage;
-            row.Cells.Add(imageCell1);
+            DataGridViewImageCell iconCell = new DataGridViewImageCell();
+            iconCell.Value = Form1.processMissingImage;
+            row.Cells.Add(iconCell);
 
             DataGridViewTextBoxCell textBoxCell = new DataGridViewTextBoxCell();
             textBoxCell.Value = "---";
@@ -326,19 +326,19 @@ namespace easyinvert
                 {
                     // Several processes can share a name. Only the first one supplies the icon and
                     // description.
-                    var t = Process.GetProcessesByName(name);
-                    if (t.Count() > 0) {
-                        proc = t.First();
+                    var processes = Process.GetProcessesByName(name);
+                    if (processes.Count() > 0) {
+                        proc = processes.First();
                     }
                 }
                 else
                 {
                     // Titles can repeat, so only the first handle with this title is used. With no
                     // match, the default pair gives IntPtr.Zero.
-                    IntPtr ipointer = headerTextDict.FirstOrDefault(x => x.Value == name).Key;
+                    IntPtr windowHandle = headerTextDict.FirstOrDefault(x => x.Value == name).Key;
                     uint pid = 0;
 
-                    GetWindowThreadProcessId(ipointer, out pid);
+                    GetWindowThreadProcessId(windowHandle, out pid);
 
                     // Without a process id the row keeps its placeholder icon and "---".
                     if (pid != 0)
@@ -358,23 +358,23 @@ namespace easyinvert
                 // Scaled to 18x18 to sit inside the 30 px icon column.
                 using (Icon icon = Icon.ExtractAssociatedIcon(sPath))
                 using (Bitmap fullSize = icon.ToBitmap())
-                    imageCell1.Value = new Bitmap(fullSize, 18, 18);
+                    iconCell.Value = new Bitmap(fullSize, 18, 18);
 
-                FileVersionInfo FileVersionInfo = FileVersionInfo.GetVersionInfo(sPath);
-                if(string.IsNullOrWhiteSpace(FileVersionInfo.FileDescription)){
+                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(sPath);
+                if(string.IsNullOrWhiteSpace(versionInfo.FileDescription)){
                     // Processes whose file has no description are left out entirely. This check
                     // runs before the system check, so such system processes are dropped too.
                     throw new Exception("Ignore");
                 }
-                textBoxCell.Value = FileVersionInfo.FileDescription;
+                textBoxCell.Value = versionInfo.FileDescription;
 
                 // Programs under the Windows folder, under WindowsApps, or this program itself
                 // count as system entries. The Tag on the system cell marks them for
                 // showHideSystem and itemCounter.
-                if (sPath.StartsWith(windir) || sPath.StartsWith(WindowsAppsdir) || sPath == Application.ExecutablePath.ToLower())
+                if (sPath.StartsWith(windir) || sPath.StartsWith(windowsAppsDir) || sPath == Application.ExecutablePath.ToLower())
                 {
                     imageCellSystem.Value = systemCellTrueImage;
-                    imageCellSystem.Tag = "cica";
+                    imageCellSystem.Tag = "system";
 
                     // showHiddenItems starts false, so system rows start hidden.
                     row.Visible = showHiddenItems;
@@ -408,17 +408,17 @@ namespace easyinvert
             catch
             { }
 
-            int iconClounmWidth = 30;
+            int iconColumnWidth = 30;
 
             DataGridViewImageColumn checkboxImageColumn = new DataGridViewImageColumn();
-            checkboxImageColumn.Width = iconClounmWidth;
+            checkboxImageColumn.Width = iconColumnWidth;
             dataGridView1.Columns.Add(checkboxImageColumn);
 
-            DataGridViewImageColumn systemCell = new DataGridViewImageColumn();
-            systemCell.Width = iconClounmWidth;
+            DataGridViewImageColumn systemColumn = new DataGridViewImageColumn();
+            systemColumn.Width = iconColumnWidth;
             // The system marker column is shown only while hidden items are shown.
-            systemCell.Visible = showHiddenItems;
-            dataGridView1.Columns.Add(systemCell);
+            systemColumn.Visible = showHiddenItems;
+            dataGridView1.Columns.Add(systemColumn);
 
             DataGridViewTextBoxColumn nameColumn = new DataGridViewTextBoxColumn();
             nameColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -430,7 +430,7 @@ namespace easyinvert
             dataGridView1.Columns.Add(nameColumn);
 
             DataGridViewImageColumn iconColumn = new DataGridViewImageColumn();
-            iconColumn.Width = iconClounmWidth;
+            iconColumn.Width = iconColumnWidth;
             dataGridView1.Columns.Add(iconColumn);
 
             DataGridViewTextBoxColumn remarkColumn = new DataGridViewTextBoxColumn();
@@ -444,7 +444,7 @@ namespace easyinvert
 
         }
 
-        private void setdataGridViewTheme()
+        private void setDataGridViewTheme()
         {
             dataGridView1.DefaultCellStyle.BackColor = this.BackColor;
             dataGridView1.DefaultCellStyle.ForeColor = this.ForeColor;
@@ -477,7 +477,7 @@ namespace easyinvert
                             //not active
                             if (proc.MainWindowHandle == IntPtr.Zero) { continue; }
 
-                            //not reponding
+                            //not responding
                             if (!proc.Responding) { continue; }
                         
                             string name = proc.ProcessName;
@@ -590,7 +590,7 @@ namespace easyinvert
 
                 if (clickedCell.Tag == null)
                 {
-                    clickedCell.Tag = "cica";
+                    clickedCell.Tag = "ticked";
                 }
                 else
                 {
@@ -629,7 +629,7 @@ namespace easyinvert
                         }
                         else if (containing)
                         {
-                            cell.Tag = "cica";
+                            cell.Tag = "ticked";
                         }
                         else
                         {

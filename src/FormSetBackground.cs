@@ -174,9 +174,8 @@ namespace easyinvert
                     return;
                 }
                 ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-                int tag = (int)toolStripMenuItem.Tag;
                 // The test image choice is saved right away, independent of the Save menu.
-                savedSettings.lastTestImage = tag;
+                savedSettings.lastTestImage = (int)toolStripMenuItem.Tag;
                 savedSettings.Save();
                 refreshMainPictureBox();
             }
@@ -330,8 +329,6 @@ namespace easyinvert
         {
             Theme.setForm(this);
             Theme.setMenuTheme(menuStrip1);
-
-            bool darkTheme = savedSettings.darkTheme;
         }
 
         private void fontSettings()

@@ -364,7 +364,7 @@ namespace easyinvert
                 case 10: return Resources.tr;
                 case 11: return Resources.ro;
                 case 12: return Resources.ptbr;
-                case 13: return Resources.custom;
+                case customLanguageIndex: return Resources.custom;
                 default: return Resources.en;
             }
         }
