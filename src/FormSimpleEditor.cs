@@ -260,8 +260,8 @@ namespace easyinvert {
                 thisGraphics.DrawImage(originalImage, points, rect, GraphicsUnit.Pixel, imgAttributes);
             }
 
-            // The preview may still be the original itself, shown when the first render failed.
-            if (pbModified.BackgroundImage != originalImage)
+            // The preview may still be an original test image, shown when the first render failed.
+            if (pbModified.BackgroundImage != originalImage && Array.IndexOf(testImages, pbModified.BackgroundImage) < 0)
                 pbModified.BackgroundImage?.Dispose();
             pbModified.BackgroundImage = bmp;
 
