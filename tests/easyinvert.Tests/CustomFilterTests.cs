@@ -11,7 +11,6 @@ namespace easyinvert.Tests
         const string Identity = "100,0,0,0,0,0,100,0,0,0,0,0,100,0,0,0,0,0,100,0,0,0,0,0,100";
         const string Hundredths = "-39,-34,-27,0,0,-76,-68,-53,0,0,-18,-16,-13,0,0,0,0,0,100,0,150,120,93,0,100";
 
-
         static float[] Floats(string hundredths)
         {
             return hundredths.Split(',').Select(v => float.Parse(v) / 100f).ToArray();

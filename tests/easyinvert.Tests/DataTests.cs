@@ -96,7 +96,6 @@ namespace easyinvert.Tests
             });
         }
 
-
         static string[][] Lists()
         {
             Settings s = Settings.Default;

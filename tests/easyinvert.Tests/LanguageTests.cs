@@ -91,6 +91,5 @@ namespace easyinvert.Tests
                 Assert.Equal(SystemColors.Window, form.tbSearch.BackColor);
             });
         }
-
     }
 }
